@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.Analytics;
+using UnityEngine.SceneManagement;
+using XLua;
+namespace SuperGoal
+{
+    [Hotfix(HotfixFlag.Stateless)]
+    public class GoogleAnalyticsManager : MgrSingleton<GoogleAnalyticsManager>
+    {
+        public void InitializeGoogleAnalytics()
+        {
+        }
+    }
+
+}
