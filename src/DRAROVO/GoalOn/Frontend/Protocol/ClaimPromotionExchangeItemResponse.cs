@@ -1,9 +1,4 @@
 using System;
-using PureMVC.Interfaces;
-using PureMVC.Patterns.Command;
-using PureMVC.Patterns.Mediator;
-using PureMVC.Patterns.Proxy;
-using PureMVC.Patterns.Observer;
 using ProtoBuf;
 
 namespace DRAROVO.GoalOn.Frontend.Protocol

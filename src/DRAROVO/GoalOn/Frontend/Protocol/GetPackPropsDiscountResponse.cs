@@ -3,9 +3,6 @@ using DRAROVO.GoalOn.Frontend.Protocol;
 
 #region Designer generated code
 
-using pb = global::Google.ProtocolBuffers;
-using pbc = global::Google.ProtocolBuffers.Collections;
-using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
 namespace DRAROVO.GoalOn.Frontend.Protocol {
   #region Messages

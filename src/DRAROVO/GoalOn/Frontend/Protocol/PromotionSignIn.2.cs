@@ -1,10 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PureMVC.Interfaces;
-using PureMVC.Patterns.Command;
-using PureMVC.Patterns.Mediator;
-using PureMVC.Patterns.Proxy;
-using PureMVC.Patterns.Observer;
 using ProtoBuf;
 
 namespace DRAROVO.GoalOn.Frontend.Protocol

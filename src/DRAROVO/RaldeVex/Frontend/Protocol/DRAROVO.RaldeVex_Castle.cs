@@ -1,4 +1,4 @@
-namespace DRAROVO.RaldeVex.Frontend.Protocol {
+namespace DRAROVO.GoalOn.Frontend.Protocol {
   
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ObtainCouponRequest")]
   public class ObtainCouponRequest : global::ProtoBuf.IExtensible {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using global::ProtoBuf;
 
-namespace DRAROVO.RaldeVex.Frontend.Protocol
+namespace DRAROVO.GoalOn.Frontend.Protocol
 {
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PromotionMatchItem")]
     public partial class PromotionMatchItem : global::ProtoBuf.IExtensible
