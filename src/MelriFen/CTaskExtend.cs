@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace MelriFen
+namespace SuperGoal
 {
     [XLua.Hotfix(XLua.HotfixFlag.Stateless)]
     public class CTaskExtend

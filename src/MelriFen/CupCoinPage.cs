@@ -7,7 +7,7 @@ using UnityEngine.UI;
 using DG.Tweening;
 using XLua;
 
-namespace MelriFen
+namespace SuperGoal
 {
     [Hotfix(HotfixFlag.Stateless)]
     public class CupCoinPage : BasePage

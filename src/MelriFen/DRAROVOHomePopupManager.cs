@@ -1,4 +1,4 @@
-namespace MelriFen {
+namespace SuperGoal {
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -1,4 +1,4 @@
-namespace MelriFen
+namespace SuperGoal
 {
 	using System;
 

@@ -9,7 +9,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using XLua;
 
-namespace MelriFen
+namespace SuperGoal
 {
     [Hotfix(HotfixFlag.Stateless)]
     public class DiamondObtainPage : BasePage

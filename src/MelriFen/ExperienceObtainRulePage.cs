@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using XLua;
 
 
-namespace MelriFen
+namespace SuperGoal
 {
     [Hotfix]
     public class ExperienceObtainRulePage : BasePage

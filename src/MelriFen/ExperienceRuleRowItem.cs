@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using XLua;
 
 
-namespace MelriFen
+namespace SuperGoal
 {
     [Hotfix]
     public class ExperienceRuleRowItem : MonoBehaviour

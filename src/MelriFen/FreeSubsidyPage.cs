@@ -2,7 +2,7 @@ using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace MelriFen
+namespace SuperGoal
 {
     [XLua.Hotfix]
     public class FreeSubsidyPage : BasePage

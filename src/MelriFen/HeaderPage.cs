@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using XLua;
 
-namespace MelriFen
+namespace SuperGoal
 {
     [Hotfix(HotfixFlag.Stateless)]
     public class HeaderPage : BasePage

@@ -6,7 +6,7 @@ using DG.Tweening;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using XLua;
 
-namespace MelriFen
+namespace SuperGoal
 {
     [Hotfix(HotfixFlag.Stateless)]
     public class InPlaySettledTransactionSVController : ScrollviewAutoController

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using XLua;
 
-namespace MelriFen
+namespace SuperGoal
 {
 	/// <summary>
 	/// Public fields with [Serializable] can be serialized; [Hotfix] lets xLua patch this class at

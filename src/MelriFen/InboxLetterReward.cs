@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using XLua;
 
-namespace MelriFen
+namespace SuperGoal
 {
 	/// <summary>
 	/// Also marked [Hotfix], so xLua can replace its code at runtime.

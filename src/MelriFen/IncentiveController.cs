@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace MelriFen
+namespace SuperGoal
 {
     [XLua.Hotfix]
     public class IncentiveController : BasePage {

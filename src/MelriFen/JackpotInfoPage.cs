@@ -4,7 +4,7 @@ using XLua;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace MelriFen {
+namespace SuperGoal {
 	[Hotfix(HotfixFlag.Stateless)]
 	public class JackpotInfoPage : BasePage {
 		Transform jackpotContainer;

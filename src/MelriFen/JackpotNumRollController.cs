@@ -6,7 +6,7 @@ using XLua;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace MelriFen {
+namespace SuperGoal {
 	[Hotfix(HotfixFlag.Stateless)]
 	public class JackpotNumRollController : MonoBehaviour {
 		[SerializeField]

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using XLua;
 
-namespace MelriFen
+namespace SuperGoal
 {
     [Hotfix(HotfixFlag.Stateless)]
     public class LimitExchangeContent : BasePage

@@ -1,4 +1,4 @@
-namespace MelriFen
+namespace SuperGoal
 {
     using Assets.Scripts.Client.Sdk.Message.Entities;
     using System.Collections.Generic;

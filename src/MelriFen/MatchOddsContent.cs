@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using XLua;
 
-namespace MelriFen
+namespace SuperGoal
 {
     /// <summary>
     /// Stateless hotfix lets XLua replace these methods at runtime without keeping per-instance Lua

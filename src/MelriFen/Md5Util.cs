@@ -3,7 +3,7 @@ using System.IO;
 using System.Security.Cryptography;
 using XLua;
 
-namespace MelriFen
+namespace SuperGoal
 {
     [Hotfix(HotfixFlag.Stateless)]
     public class Md5Util

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using XLua;
 
-namespace MelriFen
+namespace SuperGoal
 {
     /// <summary>
     /// One entry in the promotion list. It shows the name, at most one corner badge and a red dot,

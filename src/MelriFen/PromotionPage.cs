@@ -10,7 +10,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using XLua;
 
-namespace MelriFen
+namespace SuperGoal
 {
     [Hotfix(HotfixFlag.Stateless)]
     public class PromotionPage : BasePage

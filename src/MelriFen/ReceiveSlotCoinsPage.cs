@@ -1,4 +1,4 @@
-namespace MelriFen
+namespace SuperGoal
 {
     using DG.Tweening;
     using System;

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace MelriFen
+namespace SuperGoal
 {
     [XLua.Hotfix(XLua.HotfixFlag.Stateless)]
     public class Reel : MonoBehaviour

@@ -1,6 +1,6 @@
-namespace MelriFen
+namespace SuperGoal
 {
-    using CustomDebug;
+    using static SuperGoal.CustomDebug;
     using DG.Tweening;
     using System;
     using UnityEngine;

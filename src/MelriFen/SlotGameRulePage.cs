@@ -4,7 +4,7 @@ using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace MelriFen
+namespace SuperGoal
 {
     [XLua.Hotfix(XLua.HotfixFlag.Stateless)]
     public class SlotGameRulePage : BasePage

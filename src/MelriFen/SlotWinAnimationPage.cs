@@ -4,7 +4,7 @@ using DG.Tweening;
 using UnityEngine.UI;
 using XLua;
 
-namespace MelriFen
+namespace SuperGoal
 {
     [Hotfix(HotfixFlag.Stateless)]
     public class SlotWinAnimationPage : BasePage        

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using XLua;
 using System.Net;
 
-namespace MelriFen
+namespace SuperGoal
 {
     /// <summary>
     /// Downloads one file through a DownloadThreadWWW into persistentDataPath/downloadTmp/, named

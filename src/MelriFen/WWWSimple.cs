@@ -4,7 +4,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using XLua;
 
-namespace MelriFen
+namespace SuperGoal
 {
     [XLua.Hotfix(XLua.HotfixFlag.Stateless)]
     public class WWWSimple

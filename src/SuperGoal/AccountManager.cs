@@ -3,7 +3,7 @@ using DRAROVO.GoalOn.Frontend.Protocol;
 using SDKGameData;
 using Ucss;
 using CommonCore;
-using CustomDebug;
+using static SuperGoal.CustomDebug;
 using GoalOn_Protobuf;
 using XLua;
 

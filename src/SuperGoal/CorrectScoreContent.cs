@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CustomDebug;
+using static SuperGoal.CustomDebug;
 using DataManager;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using UnityEngine;

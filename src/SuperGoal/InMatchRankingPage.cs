@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using DRAROVO.GoalOn.Frontend.Protocol;
-using CustomDebug;
+using static SuperGoal.CustomDebug;
 
 namespace SuperGoal
 {

@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using CustomDebug;
+using static SuperGoal.CustomDebug;
 using Google.Protobuf;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using XLua;

@@ -1,4 +1,4 @@
-using CustomDebug;
+using static SuperGoal.CustomDebug;
 using GooglePlayGames;
 using GooglePlayGames.BasicApi;
 using System;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using CustomDebug;
+using static SuperGoal.CustomDebug;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using UnityEngine;
 using XLua;

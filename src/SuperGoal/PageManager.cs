@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using static CustomDebug;
+using static SuperGoal.CustomDebug;
 using XLua;
 
 namespace SuperGoal

@@ -8,7 +8,7 @@ using Phoenix.Message;
 using Phoenix.Unity;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using DG.Tweening;
-using CustomDebug;
+using static SuperGoal.CustomDebug;
 using XLua;
 
 namespace SuperGoal

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Assets.Scripts.Client.Sdk.Message.Entities;
 using Phoenix.Message;
 using CustomLitJson;
-using CustomDebug;
+using static SuperGoal.CustomDebug;
 using XLua;
 
 namespace SuperGoal

@@ -9,7 +9,7 @@ namespace SuperGoal
 	using UnityEngine.UI;
 	using DG.Tweening;
 	using DRAROVO.GoalOn.Frontend.Protocol;
-	using CustomDebug;
+	using static SuperGoal.CustomDebug;
 	using XLua;
 	
 	[Hotfix(HotfixFlag.Stateless)]

@@ -3,7 +3,7 @@ namespace SuperGoal
 	using LuaFramework;
 	using UnityEngine;
 	using UnityEngine.UI;
-	using CustomDebug;
+	using static SuperGoal.CustomDebug;
 	using UnityEngine.EventSystems;
 	using DRAROVO.GoalOn.Frontend.Protocol;
 	using XLuaTest;

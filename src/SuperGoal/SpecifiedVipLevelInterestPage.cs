@@ -1,4 +1,4 @@
-using static CustomDebug;
+using static SuperGoal.CustomDebug;
 using DG.Tweening;
 using System.Collections;
 using SuperGoal.Core.Context;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using CustomDebug;
+using static SuperGoal.CustomDebug;
 using XLua;
 using DRAROVO.GoalOn.Frontend.Protocol;
 

@@ -4,7 +4,7 @@ using UnityEngine;
 using Soomla.Store;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using Newtonsoft.Json;
-using CustomDebug;
+using static SuperGoal.CustomDebug;
 using XLua;
 
 namespace SuperGoal
