@@ -4,14 +4,10 @@ namespace SuperGoal
 
 	using UnityEngine;
 	using DG.Tweening;
-	using SimpleJSON;
 
 
 	using Facebook;
-	using Facebook.MiniJSON;
 	using Facebook.Unity;
-	using Facebook.Unity.Editor;
-	using Facebook.Unity.Example;
 
 	[XLua.Hotfix(XLua.HotfixFlag.Stateless)]
 	public class ColorDefinition

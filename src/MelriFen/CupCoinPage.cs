@@ -104,7 +104,7 @@ namespace SuperGoal
             RegClickEvent("onCupCoinRank", OnCupCoinRank);
             txtGamePrompt = getVar<Text>("txtGamePrompt");
             for (int i = 0; i < 4; i++){
-                cupItemArray[i] = Instantiate(panelCuptmp).GetComponent<CupItem>();
+                cupItemArray[i] = GameObject.Instantiate(panelCuptmp).GetComponent<CupItem>();
                 common.addToParent(cupItemArray[i].transform, cupParent.transform);
                 // Anchored x positions are 100 units apart; index records the home slot of each
                 // cup.

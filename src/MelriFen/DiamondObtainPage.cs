@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
 using DRAROVO.GoalOn.Frontend.Protocol;
-using DRAROVO.GoalOn.Frontend.WebConnection.Protocol;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -650,7 +649,7 @@ namespace SuperGoal
                 // The claim request is sent before the animation starts. Its reply comes through
                 // the handleClaimResult or setClaimError page events while the fast loop is
                 // turning.
-                Singleton<RouletteManager>.instance.ClaimFortuneRoulette(MgrSingleton<DRAROVOIncentivesManager>.instance.GetFortuneRouletteIDByLevel(currentRouletteID));
+                Singleton<RouletteManager>.instance.ClaimFortuneRoulette(currentRouletteID);
                 isSpin = true;
                 EnableReturnBtn(false);
                 ShowSpinEffect(true);

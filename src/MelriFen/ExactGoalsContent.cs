@@ -85,7 +85,7 @@ namespace SuperGoal
             // starts with no choice held (-100) and arrows shrinking back after one second.
             this.tournamentID = 0L;
             this.curMarketSelectDataMap = new Dictionary<int, GameSelection>();
-            base.common.setNodesVisible(this, new Dictionary<string, bool>
+            common.setNodesVisible(this, new Dictionary<string, bool>
             {
                 {
                     "zeroGoalsActive",
@@ -776,7 +776,7 @@ namespace SuperGoal
         private void UncheckStatus()
         {
             this.choosenIndex = this.defaultChoosen;
-            base.common.setNodesVisible(this, new Dictionary<string, bool>
+            common.setNodesVisible(this, new Dictionary<string, bool>
             {
                 {
                     "zeroGoalsActive",

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using DRAROVO.Data;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using StarForce;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using UnityEngine;
 using XLua;

@@ -1,10 +1,7 @@
 using System;
 using DRAROVO.GoalOn.Frontend.Protocol;
-using SDKGameData;
 using Ucss;
-using CommonCore;
 using static SuperGoal.CustomDebug;
-using GoalOn_Protobuf;
 using XLua;
 
 namespace SuperGoal

@@ -1,5 +1,3 @@
-using DatabaseQuery;
-using StringConstants;
 using System;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using UnityEngine;

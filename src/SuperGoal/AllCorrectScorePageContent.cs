@@ -167,9 +167,9 @@ namespace SuperGoal
             });
 
             //取得資料
-            if (currentGameSelection.SelectionID == (int)FootballRuleCorrectScoreSelection.AnyOthers_H ||
-                currentGameSelection.SelectionID == (int)FootballRuleCorrectScoreSelection.AnyOthers_A || 
-                currentGameSelection.SelectionID == (int)FootballRuleCorrectScoreSelection.AnyOthers_D)
+            if (currentGameSelection.SelectionID == (int)FootballRuleCorrectScoreSelection.CorrectScore_Score_Other_HomeWin ||
+                currentGameSelection.SelectionID == (int)FootballRuleCorrectScoreSelection.CorrectScore_Score_Other_AwayWin || 
+                currentGameSelection.SelectionID == (int)FootballRuleCorrectScoreSelection.CorrectScore_Score_Other_DrawWin)
             {
                 currentSelectionName = LanguageController.GetString("@othersTxt");
                 getVar<Text>("scoreTxt").text = LanguageController.GetString("@othersTxt");

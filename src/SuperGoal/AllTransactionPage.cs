@@ -6,9 +6,6 @@ using DRAROVO.GoalOn.Frontend.Protocol;
 using UnityEngine;
 using UnityEngine.UI;
 using XLua;
-using DatabaseQuery;
-using Demo.skin;
-using Demo;
 
 namespace SuperGoal
 {

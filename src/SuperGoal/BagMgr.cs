@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LitJson;
 using Ucss;
 using UnityEngine;
 using UnityEngine.UI;
@@ -37,11 +36,11 @@ namespace SuperGoal
         {
             DRAROVO.GoalOn.Frontend.Protocol.MerchantType cur_merchant = DRAROVO.GoalOn.Frontend.Protocol.MerchantType.GooglePlay;
 #if UNITY_IPHONE  || UNITY_IOS
-         cur_merchant =DRAROVO.GoalOn.Frontend.Protocol.MerchantType.Apple;
+         cur_merchant =DRAROVO.GoalOn.Frontend.Protocol.MerchantType.AppleStore;
 #elif UNITY_ANDROID
             cur_merchant = DRAROVO.GoalOn.Frontend.Protocol.MerchantType.GooglePlay;
 #elif UNITY_WEBGL
-        cur_merchant =DRAROVO.GoalOn.Frontend.Protocol.MerchantType.WebGL;
+        cur_merchant =DRAROVO.GoalOn.Frontend.Protocol.MerchantType.AppleStore;
 #endif
             DRAROVO.GoalOn.Frontend.Protocol.GetRecommendedRechargeRequest requestBody = new DRAROVO.GoalOn.Frontend.Protocol.GetRecommendedRechargeRequest
             {

@@ -310,7 +310,7 @@ namespace SuperGoal
             if (isOk) {
                 // curProp is static and may have changed while the prompt was open; the request
                 // uses whatever is selected when the player confirms.
-                UpgradeSlotMachineCoinRequestRequest(this.curProp);
+                UpgradeSlotMachineCoinRequestRequest(curProp);
             }
         }
 

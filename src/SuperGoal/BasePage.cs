@@ -380,15 +380,16 @@ namespace SuperGoal
             }
         }
 
-        public void StartCoroutine(IEnumerator routine)
+        public Coroutine StartCoroutine(IEnumerator routine)
         {
             // Unity cannot start coroutines on an inactive object, so requests made while the page
             // is hidden are ignored rather than queued.
             if (mContainer.activeInHierarchy)
             {
                 _prepareCRAgent();
-                _crAgent.StartCoroutine(routine);
+                return _crAgent.StartCoroutine(routine);
             }
+            return null;
         }
 
         public void StartCoroutine(string routineName)
@@ -403,6 +404,14 @@ namespace SuperGoal
         public void StopCoroutine(IEnumerator routine)
         {
             if (mContainer != null && mContainer.activeInHierarchy && _crAgent != null)
+            {
+                _crAgent.StopCoroutine(routine);
+            }
+        }
+
+        public void StopCoroutine(Coroutine routine)
+        {
+            if (mContainer != null && mContainer.activeInHierarchy && _crAgent != null && routine != null)
             {
                 _crAgent.StopCoroutine(routine);
             }

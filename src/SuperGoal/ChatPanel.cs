@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using System;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using DG.Tweening;
-using LitJson;
 using XLua;
 
 namespace SuperGoal

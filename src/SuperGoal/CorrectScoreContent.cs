@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using static SuperGoal.CustomDebug;
-using DataManager;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using UnityEngine;
 using UnityEngine.UI;

@@ -585,7 +585,7 @@ namespace SuperGoal
 						loginRewardResponse = response;
 						if (loginRewardResponse != null)
 						{
-								if (loginRewardResponse.ErrorCode == IncentiveErrorCode.Incentive_NoError)
+								if (loginRewardResponse.ErrorCode == IncentiveErrorCode.IncentiveError_None)
 								{
 										MgrSingleton<DRAROVOAccountManager>.instance.SetAccount(loginRewardResponse.Account);
 										if (loginRewardResponse.LoginRewardType == IncentiveRewardType.Points)

@@ -1,6 +1,5 @@
 namespace SuperGoal
 {
-    using GameScene;
     using System;
     using System.IO;
     using DRAROVO.GoalOn.Frontend.Protocol;

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using SuperGoal;
-using DataTable;
 using DRAROVO.GoalOn.Frontend.Protocol;
-using Utils.Service;
 
 namespace SuperGoal
 {

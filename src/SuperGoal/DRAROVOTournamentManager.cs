@@ -262,7 +262,7 @@ namespace SuperGoal
 
             MatchType matchType = MgrSingleton<MatchPageManager>.instance.MatchType;
             // 如果matchType为invalid或者单人赛，直接返回
-            if (matchType == MatchType.MatchTypeInvalid || matchType == MatchType.SinglePlayer)
+            if (matchType == MatchType.None || matchType == MatchType.SinglePlayer)
             {
                 return;
             }

@@ -139,7 +139,7 @@ namespace SuperGoal
 
         private void GoToBindingEmail()
         {
-            RedeemMailPage.ShowEmail();
+            RedeemMailPage.ShowEmail(null);
         }
 
         private void GoToStore()

@@ -1,12 +1,10 @@
 using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
-using SuperGoalBase;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using UnityEngine;
 using UnityEngine.UI;
 using XLua;
-using Logger = HotfixLogger.Logger;
 
 namespace SuperGoal
 {

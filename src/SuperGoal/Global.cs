@@ -154,7 +154,7 @@ namespace SuperGoal
                 DeviceInfo=DeviceInfo.GetUserDeviceInfo(),
                 TimeZone=common.GetTimeZoneInfo(),
                 Language=MgrSingleton<LanguageController>.instance.GetLanguageType(),
-                Platform=Platform.Android,
+                Platform=DRAROVO.GoalOn.Frontend.Protocol.Platform.Android,
             };
             byte[] data = ProtobufConvert.SerializeObjectByteCompression<GetServerVersionRequest>(vquest);
 
@@ -177,6 +177,7 @@ namespace SuperGoal
                 WebSocketWorker.SERVER = "203.0.113.10";
                 httpServerAddress = Const.DevHttpAddress;
                 CustomDebug.DebugLogError("从服务器获取IP出错  ，使用北京IP ：" + WebSocketWorker.SERVER);
+                _requestVersionInfo();
             }
             else
             {
@@ -225,7 +226,7 @@ namespace SuperGoal
                 VersionID = "1.0.0",
                 ChannelID = Const.ChannelID,
                 Language=MgrSingleton<LanguageController>.instance.GetLanguageType(),
-                Platform = Platform.Android,
+                Platform = DRAROVO.GoalOn.Frontend.Protocol.Platform.Android,
             };
 
             byte[] data = ProtobufConvert.SerializeObjectByteCompression(request);

@@ -120,7 +120,7 @@ namespace SuperGoal
 				this.statusText.text = LanguageController.GetString("@homeBtnDeveleper");
 				break;
 			default:
-				if (info.Status == AppModuleStatus.AppModule_Status_Normal)
+				if (info.Status == AppModuleStatus.AppModule_Status_Open)
 				{
 					this.statusParent.gameObject.SetActive(false);
 					this.setbtnEnable(component, true);

@@ -763,7 +763,7 @@ namespace SuperGoal
 					this.cashoutTxt.text = string.Format(LanguageController.GetString("@transactionSellTxt4"), this.cashoutAmount);
 				}
 				bool marketOpen = this.gameMarket.State == GameMarketState.MarketState_Open || this.gameMarket.State == GameMarketState.MarketState_OnlySellAvailable;
-				bool selectionOpen = this.gameSelection.Status == SelectionStatus.SelectionState_Open || this.gameSelection.Status == SelectionStatus.SelectionState_OnlySellAvailable;
+				bool selectionOpen = this.gameSelection.Status == SelectionStatus.SelectionState_OK || this.gameSelection.Status == SelectionStatus.SelectionState_OnlySellAvailable;
 				// Cash-out is offered only when both market and selection are open or sell-only
 				// and the quote is strictly above CashoutLimit. A quote equal to the limit hides
 				// the button.

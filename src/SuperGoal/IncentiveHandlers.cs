@@ -81,6 +81,7 @@ namespace SuperGoal
         private void OnReceiveGetUserWonResponse(string opcode, byte[] buf)
         {
             GetUserWonResponse msg = ProtobufConvert.DeserializeObjectByte<GetUserWonResponse>(buf);
+            MgrSingleton<PageManager>.instance.PopLoadingPage();
             // Won history goes to a different incentives manager than the weekly won amount below.
             MgrSingleton<DRAROVOIncentivesManager>.instance.HandlerUserWonHistory(msg);
         }

@@ -292,12 +292,12 @@ namespace SuperGoal
 					{
 						MgrSingleton<DRAROVOHomePopupManager>.instance.AddPushPageToMap(1f, "DayRewardPage");
 						dailyLoginReward.AddRange(loginRewards);
-						MgrSingleton<DRAROVOHomePopupManager>.instance.SetAllowPopup();
+						MgrSingleton<DRAROVOHomePopupManager>.instance.SetAllowPopup(true);
 						break;
 					}
 				}
 			}
-			MgrSingleton<DRAROVOHomePopupManager>.instance.SetDailyRewardDataReady();
+			MgrSingleton<DRAROVOHomePopupManager>.instance.SetDailyRewardDataReady(true);
 			MgrSingleton<DRAROVOHomePopupManager>.instance.CheckPushPage();
 		}
 
@@ -332,7 +332,7 @@ namespace SuperGoal
 			// closed. The account is only replaced on success with a non-null Account.
 			if (response != null)
 			{
-				if (response.ErrorCode == ErrorCode.Error_OK)
+				if (response.ErrorCode == IncentiveErrorCode.IncentiveError_None)
 				{
 					MgrSingleton<PageManager>.instance.sendPageMessage("NewUserGuidePage", "closeNewUserRewardContainer");
 					if (response.Account != null)

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using Boilerplate.Scripts.General;
-using User.Scripts.ClientProtocol;
-using GameFramework;
 using UnityEngine;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using XLua;

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using static SuperGoal.CustomDebug;
-using Google.Protobuf;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using XLua;
 
@@ -17,7 +16,7 @@ namespace SuperGoal
         /// </summary>
         public void HandleLoginOAuthResponse(LoginOAuthResponse response)
         {
-            if (response.LoginResult.ErrorCode == ErrorCode.ErrorCode_OK)
+            if (response.LoginResult.ErrorCode == LoginErrorCode.None)
             {
                 DebugLog("option type is, " + MgrSingleton<PlatformManager>.instance.optionType);
                 switch (MgrSingleton<PlatformManager>.instance.optionType)
@@ -66,7 +65,7 @@ namespace SuperGoal
             LogoutUserResponse response = ProtobufConvert.DeserializeObjectByte<LogoutUserResponse>(buf);
             // Stored credentials are removed only on OK. On error the session and saved keys stay,
             // and only the error code is shown.
-            if (response.ErrorCode == ErrorCode.ErrorCode_OK)
+            if (response.ErrorCode == LoginErrorCode.None)
             {
                 MgrSingleton<GeneralDataManager>.instance.SetLastGetDataTime(DateTime.UtcNow.AddHours(-1));
                 PlayerPrefs.DeleteKey("UserID");

@@ -215,12 +215,12 @@ namespace SuperGoal
             CustomDebug.DebugLogFormat("----PlatformManager.platform:", PlatformManager.Platform.ToString());
             // The local provider session is cleared before the server logout is sent. The access
             // token is read afterwards from the user manager, not from the provider.
-            if (PlatformManager.Platform == Platform.WEIXIN)
+            if (PlatformManager.Platform == Umeng.Platform.WEIXIN)
             {
                 // No callback is passed, so the result of the deauthorisation is not observed.
-                Social.DeleteAuthorization(Platform.WEIXIN, null);
+                Umeng.Social.DeleteAuthorization(Umeng.Platform.WEIXIN, null);
             }
-            if (PlatformManager.Platform == Platform.FACEBOOK)
+            if (PlatformManager.Platform == Umeng.Platform.FACEBOOK)
             {
                 FB.LogOut();
             }

@@ -7,9 +7,7 @@ using UnityEngine.EventSystems;
 using Object = UnityEngine.Object;
 using DG.Tweening;
 using UnityEngine.Events;
-using DRAROVO.SuperGoal.Protocol;
 using DRAROVO.GoalOn;
-using DRAROVO.GoalOn.Scripts.Foundation;
 
 namespace SuperGoal
 {

@@ -7,7 +7,6 @@ using UnityEngine.EventSystems;
 using Object = UnityEngine.Object;
 using DG.Tweening;
 using UnityEngine.Events;
-using DRAROVO.SuperGoal.Protocol;
 using DRAROVO.GoalOn;
 using DRAROVO.GoalOn.Frontend.Protocol;
 

@@ -1837,7 +1837,7 @@ namespace SuperGoal
             if (MatchPageManager.instance.MatchType == MatchType.CoinsTournamet
                     || MatchPageManager.instance.MatchType == MatchType.GiftTournament)
             {
-                if (matchData != null && matchData.State == EventState.EventState_None)
+                if (matchData != null && matchData.State == EventState.EventState_Open)
                 {   // For the opened tournament
                     briefTourInfoObj.SetActive(false);
                     tournamentInfoObj.SetActive(true);
@@ -1850,7 +1850,7 @@ namespace SuperGoal
                 {
                     rewardItemCount = rewardItems.Count <= 3 ? rewardItems.Count : 3;
                     totoalRewardItemCount = rewardItems.Count;
-                    if (matchData != null && matchData.State == EventState.EventState_None)
+                    if (matchData != null && matchData.State == EventState.EventState_Open)
                     {
                         prizeBtnObj.SetActive(rewardItems.Count > 3);
                         morePrizeBtn.gameObject.SetActive(rewardItems.Count > 3);
@@ -1863,7 +1863,7 @@ namespace SuperGoal
                         // Coin tournaments show the bonus as a whole number. Reward tournaments
                         // show the icon for RewardIconID, falling back to the description text
                         // when the sprite fails to load.
-                        if (DRAROVOTournamentManager.instance.CurrentTournamentType == TournamentType.TournamentType_CoinReward)
+                        if (DRAROVOTournamentManager.instance.CurrentTournamentType == TournamentType.TournamentType_Coin)
                         {
                             chiefCoinIconObjs[i].SetActive(true);
                             chiefGiftIconObjs[i].gameObject.SetActive(false);

@@ -5,9 +5,6 @@ using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using DG.DOTweenUI;
-using B1.CommUis;
-using SuperScrollView;
 using System.Runtime.InteropServices;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using XLua;
@@ -834,7 +831,7 @@ namespace SuperGoal
             // CurrentTournament.
             MgrSingleton<DRAROVOTournamentManager>.instance.SetIsDisplayTournamentAccountAni(false);
             MgrSingleton<DRAROVOTournamentManager>.instance.SetCurrentTournament(null);
-            MgrSingleton<DRAROVOTournamentManager>.instance.SetCurrentTournamentLevel();
+            MgrSingleton<DRAROVOTournamentManager>.instance.SetCurrentTournamentLevel(default(TournamentLevel));
         }
 
         void PreExitPage()
@@ -987,7 +984,7 @@ namespace SuperGoal
             {
                 ShowJackpotCollectedPage();
             }
-            else if (currentMatchType != MatchType.NONE)
+            else if (currentMatchType != MatchType.None)
             {
                 ShowTournamentResultPage();
             }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LitJson;
 using Ucss;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using DRAROVO.GoalOn.Frontend.Protocol;
-using UI;
 using Ucss;
 using UnityEngine;
 using XLua;

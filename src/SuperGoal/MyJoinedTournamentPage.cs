@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DG.Tweening;
 using PathologicalGames;
-using DRAROVO.Foundation.UI;
 using DRAROVO.GoalOn;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using UnityEngine;

@@ -158,6 +158,7 @@ namespace SuperGoal
         public override void onExit()
         {
             removeMessageHandler(eUIMessage.UMSG_PAGE_REFRESH, OnReceiveMessage);
+            MgrSingleton<DRAROVOTransactionsManager>.instance.SetIsInTransactionPage(false);
         }
 
         public void OnReceiveMessage(eUIMessage msg, object[] msgParams)

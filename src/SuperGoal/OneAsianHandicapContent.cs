@@ -1,8 +1,6 @@
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
-using LibPayMent.Protocol.UserPayment;
-using LanguageData;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using XLua;
 using DG.Tweening;

@@ -1,6 +1,5 @@
 namespace SuperGoal
 {
-    using Main;
     using System.Runtime.CompilerServices;
     using DRAROVO.GoalOn.Frontend.Protocol;
     using XLua;

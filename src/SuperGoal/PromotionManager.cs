@@ -1,6 +1,5 @@
 using Ucss;
 using System.Collections.Generic;
-using DRAROVO.GoalOn.Frontend.Net;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using System;
 using System.Linq;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Phoenix.Message;
-using Phoenix.Unity;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using DG.Tweening;
 using static SuperGoal.CustomDebug;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Assets.Scripts.Client.Sdk.Message.Entities;
-using Phoenix.Message;
-using CustomLitJson;
 using static SuperGoal.CustomDebug;
 using XLua;
 

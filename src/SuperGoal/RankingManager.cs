@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using KaiFramework;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using UnityEngine;
 using XLua;

@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using System.Collections.Generic;
 using System;
 using DG.Tweening;
-using Anima2D;
 using DRAROVO.GoalOn.Frontend.Protocol;
 
 namespace SuperGoal

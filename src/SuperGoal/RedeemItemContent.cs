@@ -32,14 +32,14 @@ namespace SuperGoal
 
         public override void onEnter()
         {
-            registerMessageHandler<Action<eUIMessage, object[]>>(eUIMessage.UMSG_PAGE_REFRESH, OnReceiveMessage);
+            registerMessageHandler(eUIMessage.UMSG_PAGE_REFRESH, OnReceiveMessage);
             curRedeemAmount = getVar<Text>("amountText");
             RefreshData();
         }
 
         public override void onExit()
         {
-            removeMessageHandler<Action<eUIMessage, object[]>>(eUIMessage.UMSG_PAGE_REFRESH, OnReceiveMessage);
+            removeMessageHandler(eUIMessage.UMSG_PAGE_REFRESH, OnReceiveMessage);
         }
 
         void RefreshData()

@@ -3,8 +3,6 @@ namespace SuperGoal
 	using System;
 	using System.Collections;
 	using System.Collections.Generic;
-	using LuaFramework;
-	using ULua;
 	using UnityEngine;
 	using UnityEngine.UI;
 	using DG.Tweening;
@@ -112,6 +110,9 @@ namespace SuperGoal
 			redeemSucceccAni = getVarNode ("RedeemSucceccAni").GetComponent<DOTweenAnimation> ();
 			resendEmailAni = getVarNode ("ResendEmailAni").GetComponent<DOTweenAnimation> ();
 			myRedeemListAni = getVarNode ("MyRedeemListAni").GetComponent<DOTweenAnimation> ();
+			emailInputField = getVar<InputField> ("emailInputField");
+			resendBtn = getVar<Button> ("onReSendEmail");
+			timeCounter = getVar<Text> ("TimeCounter");
 
 			InitItemData ();
 		}
@@ -194,7 +195,7 @@ namespace SuperGoal
 
 			// Only a return click with at least two parameters is handled: the first must equal
 			// this page's name and the second is the action tag.
-			if(msg==eUIMessage.UMSG_CLICK_RETURN && msgParams !=null && msgParams.Length >1)
+			if(msg==eUIMessage.UMSG_PAGE_REFRESH && msgParams !=null && msgParams.Length >1)
 			{
 				var S1 = msgParams[0] as String;
 				var S2 = msgParams[1] as String;

@@ -1,6 +1,5 @@
 namespace SuperGoal
 {
-	using LuaFramework;
 	using UnityEngine;
 	using UnityEngine.UI;
 	using static SuperGoal.CustomDebug;

@@ -248,7 +248,7 @@ namespace SuperGoal
                 int viewSize = _itemBaseInfos.Length;
                 for (int i = _beginIdx; i < viewSize; i++)
                 {
-                    t = _useItem(i);
+                    t = (RectTransform)_useItem(i);
 
                     // 设置布局
                     nextPos.y = _itemBaseInfos[i].bottom;
@@ -292,7 +292,7 @@ namespace SuperGoal
                         int viewSize = _itemBaseInfos.Length;
                         for (int i = _endIdx + 1; i < viewSize; i++)
                         {
-                            t = _useItem(i);
+                            t = (RectTransform)_useItem(i);
 
                             nextPos.y = _itemBaseInfos[i].bottom;
                             t.localPosition = nextPos;
@@ -327,7 +327,7 @@ namespace SuperGoal
                         // the top line.
                         for (int i = _beginIdx - 1; i >= 0; i--)
                         {
-                            t = _useItem(i);
+                            t = (RectTransform)_useItem(i);
 
                             nextPos.y = _itemBaseInfos[i].bottom;
                             t.localPosition = nextPos;

@@ -180,7 +180,7 @@ namespace SuperGoal
 
         private void OnGetDiamond()
         {
-            MgrSingleton<BehaviorManager>.instance.PostBehaviorPoint(BehaviorManager.BehaviorType.Button, 5, "点立即获取钻石");
+            MgrSingleton<BehaviorManager>.instance.PostBehaviorPoint((int)MonitorType.View, 5, "点立即获取钻石");
             //Stop Tutorial Mover
             fingerObj.SetActive(false);
 
@@ -211,7 +211,7 @@ namespace SuperGoal
 
         private void OnPlay()
         {
-            MgrSingleton<BehaviorManager>.instance.PostBehaviorPoint(BehaviorManager.BehaviorType.Button, 6, "开始转动转盘");
+            MgrSingleton<BehaviorManager>.instance.PostBehaviorPoint((int)MonitorType.View, 6, "开始转动转盘");
             MgrSingleton<DRAROVOUserGuideManager>.instance.UpdateAccount(1300, 0);
             guideSpinArrow.SetActive(false);
             fingerObj.SetActive(false);

@@ -1,4 +1,3 @@
-using SuperScrollView;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using UnityEngine;
 using UnityEngine.UI;

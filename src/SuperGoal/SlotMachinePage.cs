@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using DG.Tweening;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using XLua;

@@ -1,4 +1,3 @@
-using GameUtils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

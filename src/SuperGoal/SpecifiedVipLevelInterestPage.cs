@@ -1,8 +1,6 @@
 using static SuperGoal.CustomDebug;
 using DG.Tweening;
 using System.Collections;
-using SuperGoal.Core.Context;
-using SuperGoal.Core.Utilities;
 using System.Collections.Generic;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using UnityEngine;

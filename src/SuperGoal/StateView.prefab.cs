@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using DRAROVO.Util;
 using UnityEngine.Events;
 using DRAROVO;
 using DG.Tweening;

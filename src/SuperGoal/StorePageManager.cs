@@ -40,7 +40,7 @@ namespace SuperGoal
         {
 
             DebugLog("onReceieveGetMerchantInventoryResponse 接收服务器返回的订单信息");
-            if (response.ErrorCode == ErrorCode.Success)
+            if (response.ErrorCode == MerchantErrorCode.None)
             {
                 DebugLog("onReceieveGetMerchantInventoryResponse 接收服务器返回的订单信息  成功！！！");
                 DebugLogFormat("[StorePageManager] isQuickPurchase = {0}", isQuickPurchase);
@@ -139,6 +139,7 @@ namespace SuperGoal
 
         public void MakeOperationID(string itemId)
         {
+            MgrSingleton<PaymentManager>.instance.Initialize();
             curItemId = itemId;
             curOperationID = Guid.NewGuid().ToString();
         }

@@ -2,6 +2,7 @@ namespace SuperGoal {
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
     using XLua;
+    using Umeng;
 
     /// <summary>
     /// Signs players in and shares text with an image through social platforms.

@@ -1,4 +1,3 @@
-using DRAROVO.GoalOn.Common;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using UnityEngine;
 using UnityEngine.UI;

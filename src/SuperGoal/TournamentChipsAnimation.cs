@@ -3,13 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
 using DG.Tweening.Core;
-using SuperGoalBase;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using XLua;
-using Logger = HotfixLogger.Logger;
 
 namespace SuperGoal
 {

@@ -1,13 +1,11 @@
 using UnityEngine.UI;
 using System.Collections.Generic;
-using SuperGoalBase;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using System.Collections;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using XLua;
-using Logger = HotfixLogger.Logger;
 
 namespace SuperGoal
 {

@@ -1,10 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
-using TouchScript.Hit;
-using LuaInterface;
 using DG.Tweening;
-using ZenvaLorProtocal;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using XLua;
 

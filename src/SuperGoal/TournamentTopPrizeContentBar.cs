@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using TouchScript.Gestures;
-using LuaInterface;
-using ZenvaLorProtocal;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using XLua;
 

@@ -3,8 +3,6 @@ using DG.Tweening;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using TouchScript.Gestures;
-using LuaInterface;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using XLua;
 

@@ -1,11 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
-using TouchScript.Hit;
 using XLua;
-using ZenvaLorProtocal;
 using DRAROVO.GoalOn.Frontend.Protocol;
-using LuaInterface;
 using DG.Tweening;
 
 namespace SuperGoal

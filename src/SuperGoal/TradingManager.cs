@@ -534,7 +534,7 @@ namespace SuperGoal
         {
             CustomDebug.DebugLog("place order response client order id is  " + response.ClientOrderID);
             // OrderErrorCode.Unknown marks success. Any other code is a failure.
-            if (response.ErrorCode != OrderErrorCode.Unknown)
+            if (response.ErrorCode != OrderErrorCode.None)
             {
                 CustomDebug.DebugLog("Place Order Error, Error Code is: " + response.ErrorCode);
                 // On the transaction page, the cash-out result is reported there as failed and no
@@ -746,7 +746,7 @@ namespace SuperGoal
                     if (MgrSingleton<DRAROVOTransactionsManager>.instance.GetIsInTransactionPage())
                     {
                         MgrSingleton<PageManager>.instance.refreshPage("TradingPage", "onCloseBettedContainer");
-                        RefreshTransactionCashoutResult(true, order.OrderID);
+                        RefreshTransactionCashoutResult(true, order.CashoutOrderID);
                     }
                     else
                     {
@@ -791,7 +791,7 @@ namespace SuperGoal
                     MgrSingleton<PageManager>.instance.refreshPage("TradingPage", "placeOrderFailed");
                     MgrSingleton<PageManager>.instance.PushGeneralPromptPage(PromptType.PROMPT_PURE_TEXT, string.Empty, order.Status.ToString(), 2f, "@confirm", "@cancel", false, null, null, null, null);
                 }
-                RefreshTransactionCashoutResult(false, order.OrderID);
+                RefreshTransactionCashoutResult(false, order.CashoutOrderID);
                 RemoveClientOrderID(order.ClientOrderID);
             }
         }

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine;
 using DRAROVO.GoalOn.Frontend.Protocol;
-using DarkTonic.MasterAudio;
 using System.Linq;
 using UnityEngine.UI;
 
@@ -341,6 +340,7 @@ namespace SuperGoal
         public override void onExit()
         {
             removeMessageHandler(eUIMessage.UMSG_PAGE_REFRESH, OnReceiveMessage);
+            UnRegUpdate();
             // Handlers are removed before destroy, so no refresh message can reach a
             // half-torn-down page.
             this.onDestroy();
@@ -1431,9 +1431,9 @@ namespace SuperGoal
                             PromptType.PROMPT_NO_TITLE, 
                             string.Empty, 
                             "@placeOrderTimeOutTxt", 
-                            textSize: 0, 
-                            okBtnString: "@confirm",
-                            cancelBtnString: "@cancel");
+                            timeInterval: 0, 
+                            confimBtnTxt: "@confirm",
+                            cancelBtnTxt: "@cancel");
                         placeOrderTimer.StopTimer();
                         OnCancel();
                     }
@@ -1533,9 +1533,9 @@ namespace SuperGoal
                         PromptType.PROMPT_PURE_TEXT, 
                         string.Empty, 
                         "@amountLimit", 
-                        textSize: 2, 
-                        okBtnString: "@confirm", 
-                        cancelBtnString: "@cancel");
+                        timeInterval: 2, 
+                        confimBtnTxt: "@confirm", 
+                        cancelBtnTxt: "@cancel");
                 }
                 else
                 {
@@ -1543,11 +1543,11 @@ namespace SuperGoal
                         PromptType.PROMPT_NO_TITLE, 
                         string.Empty, 
                         "@slotCoinNotEnough",
-                        textSize: 0, 
-                        okBtnString: "@recharge", 
-                        cancelBtnString: "@cancel", 
-                        autoCloseWhenCancel: true, 
-                        okCallback: () =>
+                        timeInterval: 0, 
+                        confimBtnTxt: "@recharge", 
+                        cancelBtnTxt: "@cancel", 
+                        haveTwoButton: true, 
+                        confirmAction: () =>
                         {
                             MgrSingleton<StorePageManager>.instance.RequestGetDiscounList();
                         });
@@ -1572,9 +1572,9 @@ namespace SuperGoal
                         PromptType.PROMPT_PURE_TEXT, 
                         string.Empty, 
                         "@amountLimit", 
-                        textSize: 2, 
-                        okBtnString: "@confirm", 
-                        cancelBtnString: "@cancel");
+                        timeInterval: 2, 
+                        confimBtnTxt: "@confirm", 
+                        cancelBtnTxt: "@cancel");
                 }
                 else
                 {
@@ -1582,11 +1582,11 @@ namespace SuperGoal
                         PromptType.PROMPT_NO_TITLE, 
                         string.Empty, 
                         "@slotCoinNotEnough",
-                        textSize: 0, 
-                        okBtnString: "@recharge", 
-                        cancelBtnString: "@cancel", 
-                        autoCloseWhenCancel: true, 
-                        okCallback: () =>
+                        timeInterval: 0, 
+                        confimBtnTxt: "@recharge", 
+                        cancelBtnTxt: "@cancel", 
+                        haveTwoButton: true, 
+                        confirmAction: () =>
                         {
                             MgrSingleton<StorePageManager>.instance.RequestGetDiscounList();
                         });
@@ -1611,9 +1611,9 @@ namespace SuperGoal
                         PromptType.PROMPT_PURE_TEXT, 
                         string.Empty, 
                         "@amountLimit", 
-                        textSize: 2, 
-                        okBtnString: "@confirm", 
-                        cancelBtnString: "@cancel");
+                        timeInterval: 2, 
+                        confimBtnTxt: "@confirm", 
+                        cancelBtnTxt: "@cancel");
                 }
                 else
                 {
@@ -1621,11 +1621,11 @@ namespace SuperGoal
                         PromptType.PROMPT_NO_TITLE, 
                         string.Empty, 
                         "@slotCoinNotEnough",
-                        textSize: 0, 
-                        okBtnString: "@recharge", 
-                        cancelBtnString: "@cancel", 
-                        autoCloseWhenCancel: true, 
-                        okCallback: () =>
+                        timeInterval: 0, 
+                        confimBtnTxt: "@recharge", 
+                        cancelBtnTxt: "@cancel", 
+                        haveTwoButton: true, 
+                        confirmAction: () =>
                         {
                             MgrSingleton<StorePageManager>.instance.RequestGetDiscounList();
                         });
@@ -1652,9 +1652,9 @@ namespace SuperGoal
                         PromptType.PROMPT_PURE_TEXT, 
                         string.Empty, 
                         "@amountLimit", 
-                        textSize: 2, 
-                        okBtnString: "@confirm", 
-                        cancelBtnString: "@cancel");
+                        timeInterval: 2, 
+                        confimBtnTxt: "@confirm", 
+                        cancelBtnTxt: "@cancel");
                 }
                 else
                 {
@@ -1662,11 +1662,11 @@ namespace SuperGoal
                         PromptType.PROMPT_NO_TITLE, 
                         string.Empty, 
                         "@slotCoinNotEnough",
-                        textSize: 0, 
-                        okBtnString: "@recharge", 
-                        cancelBtnString: "@cancel", 
-                        autoCloseWhenCancel: true, 
-                        okCallback: () =>
+                        timeInterval: 0, 
+                        confimBtnTxt: "@recharge", 
+                        cancelBtnTxt: "@cancel", 
+                        haveTwoButton: true, 
+                        confirmAction: () =>
                         {
                             MgrSingleton<StorePageManager>.instance.RequestGetDiscounList();
                         });

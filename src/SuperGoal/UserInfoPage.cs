@@ -169,7 +169,7 @@ namespace SuperGoal
             //刷新玩家经验进度
             if (MgrSingleton<DRAROVOAccountManager>.instance.UserLevel < maxUserLevel)
             {
-                float experiencePoints = MgrSingleton<DRAROVOAccountManager>.instance.UserAchievement.ExperiencePoints - MgrSingleton<DRAROVOAccountManager>.instance.UserAchievement.CurrentLevelMinPoints;
+                float experiencePoints = (float)MgrSingleton<DRAROVOAccountManager>.instance.UserAchievement.ExperiencePoints - MgrSingleton<DRAROVOAccountManager>.instance.UserAchievement.CurrentLevelMinPoints;
                 float range = MgrSingleton<DRAROVOAccountManager>.instance.UserAchievement.NextLevelRequiredPoints - MgrSingleton<DRAROVOAccountManager>.instance.UserAchievement.CurrentLevelMinPoints;
                 // Fill is the progress inside the current level, not total experience. Example:
                 // min 100, next 300, experience 250 gives 150 / 200 = 0.75. A zero or negative
@@ -339,7 +339,7 @@ namespace SuperGoal
         void OnMyBets()
         {
             MgrSingleton<DRAROVOTransactionsManager>.instance.SetTransactionPageType(TransactionPageType.ALL);
-            MgrSingleton<OrderManager>.instance.RequestUserOrders(0L, MgrSingleton<DRAROVOUserManager>.instance.UserID);
+            MgrSingleton<OrderManager>.instance.RequestUserOrders(0L, MgrSingleton<DRAROVOUserManager>.instance.UserID, 0L);
         }
 
         /// <summary>

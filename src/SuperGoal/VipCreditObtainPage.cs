@@ -45,7 +45,7 @@ namespace SuperGoal
 			var merchant_Type = MerchantType.GooglePlay;
 
 #if UNITY_IOS
-			merchant_Type = MerchantType.Appstore;
+			merchant_Type = MerchantType.AppleStore;
 #endif
 			MgrSingleton<DRAROVOVipModuleManager>.instance.VipStartPosition = VipStartPosition.VipCreditObtainPage;
 			MgrSingleton<VipModuleManager>.instance.RequestForVipActivityInfo((int)merchant_Type);

@@ -10,7 +10,6 @@ using UnityEngine;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using System.Threading;
 
-using Google.Protobuf;
 using XLua;
 
 namespace SuperGoal
@@ -43,6 +42,14 @@ namespace SuperGoal
         {
             _instance = this;
             _initPool();
+            _initAddress();
+        }
+
+        /// <summary>
+        /// Called at every Begin: resolves SERVER again, which a version re-check may have changed.
+        /// </summary>
+        public override void Init()
+        {
             _initAddress();
         }
 

@@ -1,13 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using DRAROVO.Data;
 using UnityEngine;
 using UnityEngine.UI;
 using XLua;
 using DG.Tweening;
 using DRAROVO.GoalOn.Frontend.Protocol;
-using VendorAdapterManager;
 
 namespace SuperGoal
 {

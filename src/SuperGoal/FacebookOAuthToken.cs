@@ -1,0 +1,16 @@
+namespace SuperGoal
+{
+    /// <summary>
+    /// A Facebook sign-in as the server reads it (JSON in LoginOAuthRequest.AuthorizationCode).
+    /// </summary>
+    public class FacebookOAuthToken
+    {
+        public string UserId { get; set; }
+        public string AccessToken { get; set; }
+        public string ExpiredIn { get; set; }
+        public string Name { get; set; }
+        public string ProfileUrl { get; set; }
+        public int Platform { get; set; }
+        public string ChannelID { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+namespace XLuaTest {
+    public struct MyStruct
+    {
+    }
+}
