@@ -5,6 +5,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using DG.Tweening;
+using DRAROVO.GoalOn.Frontend.Protocol;
 using XLua;
 
 namespace SuperGoal

@@ -84,7 +84,7 @@ namespace SuperGoal
         TournamentErrorCode claimGiftResult;            // 领取奖品结果
         VirtualGiftInfo virtualGiftInfo; //虚拟奖品结果
         public ClaimGiftCommand claimGiftCommand;
-        public GiftClaimState ClaimState = GiftClaimState.Unclaimed;    // 领取状态
+        public GiftClaimState ClaimState = GiftClaimState.Unclaim;    // 领取状态
         public CMatchData curMatchData;     //当前展示的比赛数据
         public TournamentDefinition curTournamentDefinition;    //当前赛事定义
         public TournamentDefinitionNode curTournamentDefinitionNode;    //当前赛事定义节点
@@ -122,7 +122,7 @@ namespace SuperGoal
         #region tournament setters and getters on singal tournament page
         private int coinTournamentParticipants; // 金币赛事参赛人数
         private int prizeTournamentParticipants; // 奖品赛事参赛人数
-        private TournamentType currentTournamentType = TournamentType.TournamentTypeNone; // 当前赛事类型
+        private TournamentType currentTournamentType = TournamentType.TournamentType_Unkown; // 当前赛事类型
         private int currentTournamentParticipants; // 当前赛事参赛人数
         private int currentRewardParticipants; // 当前赛事奖励人数
         private List<TournamentRewardItem> tournamentRewardItems; // 当前赛事的奖励项列表
@@ -440,7 +440,7 @@ namespace SuperGoal
                     SetCurrentTournament(response.Tournaments[i]);
 
                     // 计算当前经过很时间
-                    MatchProfile matchProfile = response.Tournaments[i].MatchProfile;
+                    Match matchProfile = response.Tournaments[i].MatchProfile;
                     if (matchProfile != null && matchProfile.State == EventState.EventState_Running && matchProfile.MatchPeriod == MatchPeriod.MatchPeriod_Running)
                     {
                         switch (matchProfile.Stage)

@@ -422,7 +422,7 @@ namespace SuperGoal
                 MgrSingleton<PageManager>.instance.PopLoadingPage();
             }
 
-            if (error == DRAROVO.GoalOn.Frontend.Protocol.TournamentErrorCode.TNM_OK)
+            if (error == DRAROVO.GoalOn.Frontend.Protocol.TournamentErrorCode.None)
             {
                 // Marking the claim as done here lets PreshowConfirmSuccess show the success panel
                 // the next time the page opens.

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Phoenix.Message;
 using DRAROVO.GoalOn.Frontend.Protocol;
 using DG.Tweening;
 using static SuperGoal.CustomDebug;

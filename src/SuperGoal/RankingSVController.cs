@@ -72,7 +72,7 @@ namespace SuperGoal
             // Starting one spacing above the top padding cancels the spacing subtracted before the
             // first row. With paddingTop 10, spacing 5 and height 100, the first row spans -10 to
             // -110 and the second -115 to -215.
-            var curPos = spacing - paddingTop;
+            float curPos = spacing - paddingTop;
 
             _itemBaseInfos = new ItemBaseInfo[itemCount];
             rankingDataInfos = new RankingContentBar[itemCount];

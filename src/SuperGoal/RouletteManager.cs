@@ -261,7 +261,7 @@ namespace SuperGoal
             PageManager.instance.sendPageMessage("LuckWheelPage", "setClaimError", true);
 
             PageManager.instance.PushGeneralPromptPage(PromptType.PROMPT_NO_TITLE, string.Empty, "@httpError", 0,
-                        confirmButtonText: "@confirm", cancelButtonText: string.Empty, giveUpOnClose: false, cancelAction: null, confirmAction: HandleHttpException);
+                        confimBtnTxt: "@confirm", cancelBtnTxt: string.Empty, haveTwoButton: false, cancelAction: null, confirmAction: HandleHttpException);
         }
 
         /// <summary>
@@ -273,7 +273,7 @@ namespace SuperGoal
 
             PageManager.instance.sendPageMessage("LuckWheelPage", "setClaimError", true);
             PageManager.instance.PushGeneralPromptPage(PromptType.PROMPT_NO_TITLE, string.Empty, "@httpTimeout", 0,
-                                    confirmButtonText: "@confirm", cancelButtonText: string.Empty, giveUpOnClose: false, cancelAction: null, confirmAction: HandleHttpException);
+                                    confimBtnTxt: "@confirm", cancelBtnTxt: string.Empty, haveTwoButton: false, cancelAction: null, confirmAction: HandleHttpException);
         }
 
         /// <summary>
@@ -287,7 +287,7 @@ namespace SuperGoal
             PageManager.instance.sendPageMessage("DiamondObtainPage", "setClaimError", true);
 
             PageManager.instance.PushGeneralPromptPage(PromptType.PROMPT_NO_TITLE, string.Empty, "@httpError", 0,
-                                           confirmButtonText: "@confirm", cancelButtonText: string.Empty, giveUpOnClose: false, cancelAction: null, confirmAction: HandleHttpException);
+                                           confimBtnTxt: "@confirm", cancelBtnTxt: string.Empty, haveTwoButton: false, cancelAction: null, confirmAction: HandleHttpException);
         }
 
         private void OnHTTPTimeOut_FortuneClaim(HTTPRequest request)
@@ -296,7 +296,7 @@ namespace SuperGoal
 
             PageManager.instance.sendPageMessage("DiamondObtainPage", "setClaimError", true);
             PageManager.instance.PushGeneralPromptPage(PromptType.PROMPT_NO_TITLE, string.Empty, "@httpTimeout", 0,
-                                    confirmButtonText: "@confirm", cancelButtonText: string.Empty, giveUpOnClose: false, cancelAction: null, confirmAction: HandleHttpException);
+                                    confimBtnTxt: "@confirm", cancelBtnTxt: string.Empty, haveTwoButton: false, cancelAction: null, confirmAction: HandleHttpException);
         }
 
         /// <summary>

@@ -334,7 +334,7 @@ namespace SuperGoal
         {
             // Challenge tournaments are paid with coins and reward tournaments with tickets. Any
             // other type does nothing.
-            if (MgrSingleton<DRAROVOTournamentManager>.instance.CurrentTournamentType == DRAROVO.GoalOn.Frontend.Protocol.TournamentType.TournamentType_Challenge)
+            if (MgrSingleton<DRAROVOTournamentManager>.instance.CurrentTournamentType == DRAROVO.GoalOn.Frontend.Protocol.TournamentType.TournamentType_Coin)
             {
                 JoinWithCoin();
             }
@@ -442,7 +442,7 @@ namespace SuperGoal
         /// </summary>
         void OnRules()
         {
-            if (MgrSingleton<DRAROVOTournamentManager>.instance.CurrentTournamentType == DRAROVO.GoalOn.Frontend.Protocol.TournamentType.TournamentType_Challenge)
+            if (MgrSingleton<DRAROVOTournamentManager>.instance.CurrentTournamentType == DRAROVO.GoalOn.Frontend.Protocol.TournamentType.TournamentType_Coin)
             {
                 getVarNode("RulesContainer").SetActive(true);
                 ruleRect.DOScale(Vector3.one, defaultOpenInterval).SetEase(itemScaleOpenCurve);
@@ -589,7 +589,7 @@ namespace SuperGoal
                 {
                     prizeObjs[i].SetActive(true);
 
-                    if (MgrSingleton<DRAROVOTournamentManager>.instance.CurrentTournamentType == TournamentType.TournamentType_Challenge)
+                    if (MgrSingleton<DRAROVOTournamentManager>.instance.CurrentTournamentType == TournamentType.TournamentType_Coin)
                     {
                         prizeCoinObjs[i].SetActive(true);
                         prizeGiftObjs[i].SetActive(false);

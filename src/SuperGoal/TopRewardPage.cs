@@ -81,7 +81,7 @@ namespace SuperGoal
                 
                 // The coin icon and value appear only in coin tournaments. Otherwise the slot
                 // shows without a value.
-                if (MgrSingleton<DRAROVOTournamentManager>.instance.CurrentTournamentType == MatchType.CoinsTournamet)
+                if (MgrSingleton<DRAROVOTournamentManager>.instance.CurrentTournamentType == TournamentType.TournamentType_Coin)
                 {
                     coinIconObjs[index].SetActive(true);
                     // The cast drops any fraction, so a bonus of 12.9 shows as 12.

@@ -68,7 +68,7 @@ namespace SuperGoal
 
             // Coins and bonus appear only for real-time tournaments. Other types leave these
             // fields unchanged, and the bonus is truncated to a whole number.
-            if (MgrSingleton<DRAROVOTournamentManager>.instance.CurrentTournamentType == TournamentType.RealTime)
+            if (MgrSingleton<DRAROVOTournamentManager>.instance.CurrentTournamentType == TournamentType.TournamentType_Coin)
             {
                 coinObj.SetActive(true);
                 prizeDesc.text = string.Empty;

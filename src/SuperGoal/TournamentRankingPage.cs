@@ -149,7 +149,7 @@ namespace SuperGoal
             // A missing match is treated the same as a match that has not started. A state outside
             // these three leaves the labels, the PrizePool node and isPrize untouched, and isPrize
             // then stays false.
-            if (match == null || match.State == EventState.EventState_NotStart)
+            if (match == null || match.State == EventState.EventState_Open)
             {
                 //当前比赛信息不存在或未开赛
                 MgrSingleton<DRAROVOTournamentManager>.instance.IsTournamentFinished = false;

@@ -55,11 +55,11 @@ namespace SuperGoal
         /// </summary>
         public void PushData(bool isPrize, List<TournamentRankingContentInfo> tourRealtimeRanking)
         {
-            // The list is kept by reference, so clearData later empties the caller's list too.
+            // A copy is kept, so clearData before the next push does not empty the caller's list.
             // itemCount is fixed here, so the list must not change size before refresh: the row
             // arrays are sized from itemCount but filled for every list entry.
             totalRankingInfos.isPrize = isPrize;
-            totalRankingInfos.tourRealtimeRanking = tourRealtimeRanking;
+            totalRankingInfos.tourRealtimeRanking = new List<TournamentRankingContentInfo>(tourRealtimeRanking);
             itemCount = tourRealtimeRanking.Count;
         }
 

@@ -89,7 +89,7 @@ namespace UnityEngine
         private Rect m_Rect;
         private Vector2 m_Pivot;
 
-        internal Sprite()
+        public Sprite()
         {
         }
 

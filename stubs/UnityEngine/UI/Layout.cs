@@ -4,6 +4,7 @@ using UnityEngine.EventSystems;
 namespace UnityEngine.UI
 {
     /// <summary>Layout settings are stored; children are not moved (no layout is computed here).</summary>
+    [RequireComponent(typeof(RectTransform))]
     public abstract class LayoutGroup : UIBehaviour
     {
         [SerializeField]
@@ -40,6 +41,7 @@ namespace UnityEngine.UI
     /// At the end of each frame, sizes its RectTransform on the fitted axes to the preferred size of the Text on the
     /// same object (Text's plain estimate); without a Text the size stays.
     /// </summary>
+    [RequireComponent(typeof(RectTransform))]
     public class ContentSizeFitter : UIBehaviour
     {
         public enum FitMode

@@ -10,6 +10,7 @@ namespace UnityEngine.UI
     /// beyond the viewport) and fires onValueChanged with the normalized position; the normalized positions are worked
     /// out from content's position and the sizes of content and viewport. No inertia or elasticity is simulated.
     /// </summary>
+    [RequireComponent(typeof(RectTransform))]
     public class ScrollRect : UIBehaviour, IBeginDragHandler, IDragHandler, IEndDragHandler
     {
         [Serializable]
