@@ -6,16 +6,13 @@ namespace GameServer
 {
     public static class Program
     {
-        /// <summary>The client's WebSocketWorker._PORT.</summary>
-        const int WebSocketPort = 80;
-
         public static void Main(string[] args)
         {
             string dataFile = args.Length > 0 ? args[0] : "data.json";
-            using (Server server = new Server(dataFile, WebSocketPort, Console.Out))
+            using (Server server = new Server(dataFile, SuperGoal.WebSocketWorker._PORT, Console.Out))
             {
                 server.Start();
-                Console.WriteLine("game server stand-in: http 127.0.0.1:" + Server.HttpPort + ", ws 127.0.0.1:" + WebSocketPort);
+                Console.WriteLine("game server stand-in: http 127.0.0.1:" + Server.HttpPort + ", ws 127.0.0.1:" + SuperGoal.WebSocketWorker._PORT);
                 Thread.Sleep(Timeout.Infinite);
             }
         }
