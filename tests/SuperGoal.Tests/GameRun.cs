@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Linq;
+using GameServer;
+using SuperGoal.Host;
+using UnityEngine;
+
+namespace SuperGoal.Tests
+{
+    /// <summary>
+    /// Starts the program as host/ does (same scene, same loop, same commands) with the game server stand-in in this
+    /// process, on a data file under tests/SuperGoal.Tests/data. Each run gets its own data folder unless one is given
+    /// (a second start on the same folder finds the first one's PlayerPrefs).
+    /// </summary>
+    public sealed class GameRun : IDisposable
+    {
+        public readonly Server Server;
+        public readonly StringWriter ServerLog = new StringWriter();
+        public readonly string DataFolder;
+        readonly Commands commands;
+        readonly StringWriter output = new StringWriter();
+
+        public GameRun(string dataFile, string dataFolder = null)
+        {
+            DataFolder = dataFolder ?? NewDataFolder();
+            Environment.SetEnvironmentVariable("SUPERGOAL_DATA", DataFolder);
+            EngineHost.Reset();
+            Server = new Server(Path.Combine(AppContext.BaseDirectory, "data", dataFile), WebSocketWorker._PORT, ServerLog);
+            Server.Start();
+            commands = new Commands(Scene.Build().transform, output);
+        }
+
+        public static string NewDataFolder()
+        {
+            return Path.Combine(Path.GetTempPath(), "supergoal-test-" + Guid.NewGuid().ToString("N"));
+        }
+
+        /// <summary>Runs the typed commands and returns what they printed.</summary>
+        public string Run(params string[] lines)
+        {
+            int start = output.GetStringBuilder().Length;
+            foreach (string line in lines)
+            {
+                if (!commands.Run(line))
+                {
+                    break;
+                }
+            }
+            return output.GetStringBuilder().ToString(start, output.GetStringBuilder().Length - start);
+        }
+
+        /// <summary>Runs frames until the server has received a request of that kind ("ws TYPE" or "http PATH"), at most seconds.</summary>
+        public bool WaitFor(string received, float seconds = 10)
+        {
+            for (float waited = 0; waited < seconds; waited += 0.2f)
+            {
+                if (Received(received))
+                {
+                    return true;
+                }
+                EngineHost.RunFor(0.2f);
+            }
+            return Received(received);
+        }
+
+        public bool Received(string received)
+        {
+            lock (Server.Received)
+            {
+                return Server.Received.Any(r => r.StartsWith(received));
+            }
+        }
+
+        public void Dispose()
+        {
+            EngineHost.Reset();
+            Server.Dispose();
+        }
+    }
+}
