@@ -110,7 +110,15 @@ namespace SuperGoal.Host
             {
                 if (!(handler is Behaviour behaviour) || behaviour.enabled)
                 {
-                    call(handler, e);
+                    // As in Unity, an exception in a handler is logged and the program goes on.
+                    try
+                    {
+                        call(handler, e);
+                    }
+                    catch (Exception ex)
+                    {
+                        Debug.LogException(ex);
+                    }
                 }
             }
         }
@@ -143,7 +151,14 @@ namespace SuperGoal.Host
                 output.WriteLine("no " + name);
                 return;
             }
-            act(target.GetComponent<T>());
+            try
+            {
+                act(target.GetComponent<T>());
+            }
+            catch (Exception ex)
+            {
+                Debug.LogException(ex);
+            }
         }
 
         /// <summary>The last match in depth-first order over the scene's active objects (the one drawn on top).</summary>
