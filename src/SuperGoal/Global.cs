@@ -174,7 +174,7 @@ namespace SuperGoal
             ServerVersionInfoCollection vinfo = ProtobufConvert.DeserializeObjectByte<ServerVersionInfoCollection>(data);
             if (vinfo == null || vinfo.VersionInfos.Count == 0)
             {
-                WebSocketWorker.SERVER = "203.0.113.10";
+                WebSocketWorker.SERVER = new Uri(Const.DevHttpAddress).Host;
                 httpServerAddress = Const.DevHttpAddress;
                 CustomDebug.DebugLogError("从服务器获取IP出错  ，使用北京IP ：" + WebSocketWorker.SERVER);
                 _requestVersionInfo();
