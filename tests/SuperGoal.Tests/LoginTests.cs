@@ -2,7 +2,7 @@ using Xunit;
 
 namespace SuperGoal.Tests
 {
-    /// <summary>J2 guest login: a new guest picks a nickname, then the game starts loading its data.</summary>
+    /// <summary>J2 guest login: a new guest picks a nickname, then the game loads its data and shows home.</summary>
     public class LoginTests
     {
         static string ToNickNamePage(GameRun run)
@@ -21,11 +21,16 @@ namespace SuperGoal.Tests
                 Assert.Contains("ChangeNickNamePage(Clone)/mNickNameInputField input \"\"", screen);
                 Assert.DoesNotContain("LoadingPage", screen);
 
-                screen = run.Run("type mNickNameInputField AnnLee", "click onConfirm", "wait 2", "show");
-                Assert.Contains("<- ws ChangeUserNickNameRequest {\"UserID\":10001,\"AccessToken\":\"access-10001\",\"NewNickName\":\"AnnLee\"}", run.ServerLog.ToString());
-                Assert.True(run.WaitFor("ws ChangeLanguageRequest"));
-                Assert.Contains("<- ws ChangeLanguageRequest {\"UserID\":10001,\"Language\":2}", run.ServerLog.ToString());
+                run.Run("type mNickNameInputField AnnLee", "click onConfirm");
+                Assert.True(run.WaitFor("ws GetMarqueesRequest"));
+                string log = run.ServerLog.ToString();
+                Assert.Contains("<- ws ChangeUserNickNameRequest {\"UserID\":1001,\"AccessToken\":\"access-1001\",\"NewNickName\":\"AnnLee\"}", log);
+                Assert.Contains("<- ws ChangeLanguageRequest {\"UserID\":1001,\"Language\":2}", log);
+                Assert.True(run.Received("ws GetAccountRequest") && run.Received("http /api/news/letter/list"));
+                screen = run.Run("wait 3", "show");
                 Assert.DoesNotContain("ChangeNickNamePage", screen);
+                Assert.Contains("HomePage(Clone)/OnSolo [button]", screen);
+                Assert.Contains("HeaderPage(Clone)/otherBananceContent/CoinAccount \"12,500\"", screen);
             }
         }
 
