@@ -1,5 +1,4 @@
-using System;
-using SuperGoal;
+using UnityEngine;
 using XLua;
 using Xunit;
 
@@ -10,27 +9,30 @@ namespace SuperGoal.Tests
         [Fact]
         public void HotfixReplacesAnInjectedMethodAndNilRestoresIt()
         {
-            DateTime sunday = new DateTime(2024, 6, 16, 10, 30, 0);
-            Assert.Equal(new DateTime(2024, 6, 10, 10, 30, 0), sunday.MondayOfTheWeek());
+            EngineHost.Reset();
+            DRAROVOHomePopupManager popups = new GameObject("popups").AddComponent<DRAROVOHomePopupManager>();
+            popups.Initialize();
+            Assert.True(popups.GetUserHomePageIdelTime() < 1000f);
 
             LuaEnv luaEnv = new LuaEnv();
             try
             {
                 luaEnv.DoString(@"
-                    xlua.hotfix(CS.SuperGoal.DateTimeExtensions, 'MondayOfTheWeek', function(dateTime)
-                        return dateTime:AddDays(dateTime.Day)
+                    xlua.hotfix(CS.SuperGoal.DRAROVOHomePopupManager, 'GetUserHomePageIdelTime', function(self)
+                        return 1234.5
                     end)", "hotfix");
 
-                // The injected branch runs the Lua function through __Gen_Delegate_Imp43.
-                Assert.Equal(new DateTime(2024, 7, 2, 10, 30, 0), sunday.MondayOfTheWeek());
+                // The injected branch runs the Lua function through the generated __Gen_Delegate_Imp95.
+                Assert.Equal(1234.5f, popups.GetUserHomePageIdelTime());
 
-                luaEnv.DoString("xlua.hotfix(CS.SuperGoal.DateTimeExtensions, 'MondayOfTheWeek', nil)", "unfix");
-                Assert.Equal(new DateTime(2024, 6, 10, 10, 30, 0), sunday.MondayOfTheWeek());
+                luaEnv.DoString("xlua.hotfix(CS.SuperGoal.DRAROVOHomePopupManager, 'GetUserHomePageIdelTime', nil)", "unfix");
+                Assert.True(popups.GetUserHomePageIdelTime() < 1000f);
             }
             finally
             {
-                luaEnv.DoString("xlua.hotfix(CS.SuperGoal.DateTimeExtensions, 'MondayOfTheWeek', nil)", "cleanup");
+                luaEnv.DoString("xlua.hotfix(CS.SuperGoal.DRAROVOHomePopupManager, 'GetUserHomePageIdelTime', nil)", "cleanup");
                 luaEnv.Dispose();
+                EngineHost.Reset();
             }
         }
     }
