@@ -46,5 +46,18 @@ namespace SuperGoal.Tests
                 Assert.False(run.Received("ws ChangeLanguageRequest"));
             }
         }
+
+        [Fact]
+        public void ATooShortNicknameIsRefusedBeforeItIsSent()
+        {
+            using (GameRun run = new GameRun("nickname-taken.json"))
+            {
+                ToNickNamePage(run);
+                string screen = run.Run("type mNickNameInputField Ann", "click onConfirm", "wait 1", "show");
+                Assert.Contains("\"Please use only letters, numbers, spaces and _ in your nickname.\"", screen);
+                Assert.Contains("ChangeNickNamePage(Clone)/onConfirm [button]", screen);
+                Assert.False(run.Received("ws ChangeUserNickNameRequest"));
+            }
+        }
     }
 }

@@ -51,5 +51,19 @@ namespace SuperGoal.Tests
                 Assert.Contains("LanguageSelectionPage(Clone)/OnNext [button]", screen);
             }
         }
+
+        [Fact]
+        public void VersionCheckFailureOffersReconnectWhichAsksAgain()
+        {
+            using (GameRun run = new GameRun("empty.json"))
+            {
+                string screen = run.Run("wait 3", "show");
+                Assert.Contains("PromptPage(Clone)/Style-1/titleTxt \"No Internet connection\"", screen);
+                Assert.DoesNotContain("ws connect", run.ServerLog.ToString());
+
+                run.Run("click onConfirm", "wait 2");
+                Assert.Equal(2, run.Server.Received.FindAll(r => r.StartsWith("http /version/environments/version ")).Count);
+            }
+        }
     }
 }
