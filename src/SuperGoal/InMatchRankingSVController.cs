@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using DRAROVO.GoalOn.Frontend.Protocol;
-using UnityEngine;
-using UnityEngine.EventSystems;
 
 namespace SuperGoal
 {
@@ -11,261 +9,27 @@ namespace SuperGoal
     /// RankingManager's lists are never changed here.
     /// </summary>
     [XLua.Hotfix(XLua.HotfixFlag.Stateless)]
-    public class InMatchRankingSVController : ScrollviewAutoController
+    public class InMatchRankingSVController : RowListSVController<InMatchRankingContentBar, object>
     {
-        /// <summary>
-        /// The content pool.
-        /// </summary>
-        SVItemPool<InMatchRankingContentBar> contentPool;
-
-        /// <summary>
-        /// The item data infos.
-        /// </summary>
-        ItemDataInfo[] itemDataInfos;
-
-        /// <summary>
-        /// The stakes rows (Stakes tab) and the PnL rows (PnL tab); only the list of the shown tab
-        /// is filled.
-        /// </summary>
-        List<UserStakesRankingItem> stakesItems = new List<UserStakesRankingItem>();
-        List<UserWinningRankingItem> winningItems = new List<UserWinningRankingItem>();
-
-        bool isStakesRanking = true;
-
-        /// <summary>
-        /// The item count.
-        /// </summary>
-        int itemCount = 0;
-
-        /// <summary>
-        /// Raises the awake event.
-        /// </summary>
-        protected override void Awake()
-        {
-            base.Awake();
-
-            // Every row is a InMatchRankingContentBar cloned from the content prototype under the
-            // container.
-            contentPool = new SVItemPool<InMatchRankingContentBar>(elementProtos[(int)EItemType.CONTENT].gameObject, _containerRT);
-        }
-
-        /// <summary>
-        /// Clears the data.
-        /// </summary>
-        override public void clearData()
-        {
-            stakesItems.Clear();
-            winningItems.Clear();
-
-            InternalClear();
-        }
-
         /// <summary>
         /// Pushes the rows of the tab shown: isStakes picks the stakes list, else the PnL list. The
         /// other list may be null (its tab not loaded yet).
         /// </summary>
         public void PushData(bool isStakes, List<UserStakesRankingItem> stakesList, List<UserWinningRankingItem> winningList)
         {
-            isStakesRanking = isStakes;
-            if (isStakes)
+            PushData(isStakes ? stakesList?.ConvertAll(item => (object)item) : winningList?.ConvertAll(item => (object)item));
+        }
+
+        protected override void ShowRow(InMatchRankingContentBar bar, object item)
+        {
+            if (item is UserStakesRankingItem stakes)
             {
-                if (stakesList != null)
-                {
-                    stakesItems.AddRange(stakesList);
-                }
-                this.itemCount = stakesItems.Count;
+                bar.ShowStakesItem(stakes);
             }
             else
             {
-                if (winningList != null)
-                {
-                    winningItems.AddRange(winningList);
-                }
-                this.itemCount = winningItems.Count;
+                bar.ShowWinningItem((UserWinningRankingItem)item);
             }
-        }
-
-        /// <summary>
-        /// Refresh this instance.
-        /// </summary>
-        override public void refresh()
-        {
-            //Determine total height and generate ItemBaseInfo at the same time.
-            if (InitParams())
-            {
-                //Prepare UI elements.
-                PrepareSlots();
-
-                //Scroll to begin.
-                _scrollToBegin();
-
-                //Update visible items.
-                _updateItems(true, 0.0f);
-            }
-        }
-
-        /// <summary>
-        /// Determine total height and generate ItemBaseInfo at the same time.
-        /// </summary>
-        /// <returns><c>true</c>, if parameters was initialized, <c>false</c> otherwise.</returns>
-        private bool InitParams()
-        {
-            _canUpdate = false;
-
-            // Zeroed before the empty check, so an empty board leaves a zero-height container with
-            // updates disabled.
-            _containerRT.SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, 0);
-
-            if (this.itemCount <= 0)
-            {
-                return false;
-            }
-
-            _canUpdate = true;
-
-            _totalWidth = Mathf.Max(_totalWidth, elementProtos[(int)EItemType.CONTENT].rect.width);
-            _containerRT.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, _totalWidth);
-
-            // The first pass subtracts spacing again, so row 0's top lands at -paddingTop. Rows
-            // then step down by height plus spacing.
-            float pos = spacing - paddingTop;
-
-            _itemBaseInfos = new ItemBaseInfo[this.itemCount];
-
-            // Only tracks which pooled bar is shown on each row. The ranking data is read from
-            // the shown list by the same index.
-            this.itemDataInfos = new ItemDataInfo[this.itemCount];
-
-            int idx = 0;
-            for (int i = 0; i < this.itemCount; i++)
-            {
-                _itemBaseInfos[idx].uniIdx = idx;
-                _itemBaseInfos[idx].type = EItemType.CONTENT;
-                _itemBaseInfos[idx].height = _itemHeights[(int)EItemType.CONTENT];
-
-                pos = pos - spacing;
-                _itemBaseInfos[idx].top = pos;
-                pos = pos - _itemHeights[(int)EItemType.CONTENT];
-                _itemBaseInfos[idx].bottom = pos;
-
-                idx++;
-            }
-
-            // Flips the negative bottom into a positive height, adding paddingBottom.
-            _totalHeight = -(pos - paddingBottom);
-            _containerRT.SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, _totalHeight);
-
-            _viewportHeight = _svRootRT.rect.height;
-            // The maximum of a single value is that item height, so the cushion is one row plus
-            // two spacings.
-            _viewportCushion = Mathf.Max(new float[] {   _itemHeights[(int)EItemType.CONTENT]})   + spacing * 2;
-
-            _scrollRange = _totalHeight - _viewportHeight;
-            _curScrollPos = 1;
-
-            return true;
-        }
-
-        /// <summary>
-        /// Prepares the slots.
-        /// </summary>
-        private void PrepareSlots()
-        {
-            // In most cases we only need a bit more slots than what can fill up the view-port.
-            float viewportHeightWithCushion = _viewportHeight - paddingTop - paddingBottom + spacing + _viewportCushion * 2;
-
-            int totalItems = itemCount;
-            float itemsInViewPort = viewportHeightWithCushion / _itemHeights[(int)EItemType.CONTENT];
-            // Enough slots to cover the viewport and the cushion on both sides, plus one, never
-            // more than there are items.
-            int contentCount = Mathf.Min((int)itemsInViewPort + 1, totalItems);
-
-            contentPool.prepareSlots(contentCount);
-        }
-
-        /// <summary>
-        /// Create or revert the item with the specified index, including all its siblings.
-        /// </summary>
-        /// <param name="nIdx">N index.</param>
-        protected override Transform _useItem(int nIdx)
-        {
-            if (nIdx < 0 || nIdx >= _itemBaseInfos.Length)
-            {
-                return null;
-            }
-
-            Transform tf = null;
-
-            if (_itemBaseInfos[nIdx].type == EItemType.CONTENT)
-            {
-                InMatchRankingContentBar rcBar = contentPool.getSlot();
-
-                rcBar.uniIdx = nIdx;
-
-                // Kept so _restoreItem can return this bar to the pool.
-                itemDataInfos[nIdx].rcBar = rcBar;
-
-                tf = rcBar.trans;
-
-                rcBar.obj.SetActive(true);
-                // Rows map one-to-one onto the shown list, so the row index is also the list
-                // index.
-                if (isStakesRanking)
-                {
-                    rcBar.ShowStakesItem(stakesItems[nIdx]);
-                }
-                else
-                {
-                    rcBar.ShowWinningItem(winningItems[nIdx]);
-                }
-            }
-            return tf;
-        }
-
-        /// <summary>
-        /// Restore the item with the specified index.
-        /// </summary>
-        /// <param name="nIdx">N index.</param>
-        protected override void _restoreItem(int nIdx)
-        {
-            if (nIdx < 0 || nIdx >= _itemBaseInfos.Length)
-            {
-                return;
-            }
-
-            if (_itemBaseInfos[nIdx].type == EItemType.CONTENT)
-            {
-                contentPool.restoreSlot(itemDataInfos[nIdx].rcBar);
-                // Cleared so the row no longer references a bar that may now display another rank.
-                itemDataInfos[nIdx].rcBar = null;
-            }
-        }
-
-        /// <summary>
-        /// Internals the clear.
-        /// </summary>
-        private void InternalClear()
-        {
-            RestoreAllSlots();
-
-            itemCount = 0;
-            _endIdx = _beginIdx = 0;
-        }
-
-        /// <summary>
-        /// Restores all slots.
-        /// </summary>
-        private void RestoreAllSlots()
-        {
-            contentPool.restoreAllSlots();
-        }
-
-        /// <summary>
-        /// The items data information.
-        /// </summary>
-        private struct ItemDataInfo
-        {
-            public InMatchRankingContentBar rcBar;
         }
     }
 }
