@@ -193,7 +193,7 @@ namespace SuperGoal
 		public void OnReceiveMessage(eUIMessage msg, params object[] msgParams)
 		{
 
-			// Only a return click with at least two parameters is handled: the first must equal
+			// Only a page refresh with at least two parameters is handled: the first must equal
 			// this page's name and the second is the action tag.
 			if(msg==eUIMessage.UMSG_PAGE_REFRESH && msgParams !=null && msgParams.Length >1)
 			{
