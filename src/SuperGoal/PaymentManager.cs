@@ -33,6 +33,15 @@ namespace SuperGoal
             StoreEvents.OnMarketPurchaseCancelled += OnMarketPurchaseCancelled;
         }
 
+        /// <summary>
+        /// The store's events are static: a destroyed manager (a new scene in the same process) lets go of them.
+        /// </summary>
+        private void OnDestroy()
+        {
+            StoreEvents.OnMarketPurchase -= OnMarketPurchase;
+            StoreEvents.OnMarketPurchaseCancelled -= OnMarketPurchaseCancelled;
+        }
+
         private void OnMarketPurchase(PurchasableVirtualItem item, string payload, Dictionary<string, string> extra)
         {
             CustomDebug.DebugLogFormat("[PaymentManager] purchase paid: {0}", item.ItemId);

@@ -97,6 +97,31 @@ namespace SuperGoal.Tests
                 Assert.Contains("UserVipUpgradePage(Clone)/InterestsContainer/SpecifiedVipLevelInterestPage(Clone)/VipLevelLbl \"VIP 3 benefits\"", screen);
                 // The store's discounts are asked again after the delivery.
                 Assert.Equal(2, run.Server.Received.FindAll(r => r.StartsWith("ws GetDiscounListRequest")).Count);
+                Assert.Single(run.Server.Received.FindAll(r => r.StartsWith("ws DeliverMerchantTransactionRequest")));
+            }
+        }
+
+        [Fact]
+        public void QuickTopUpOffersOnlyPacksAboveTheNeededCoins()
+        {
+            using (GameRun run = Start("store.json"))
+            {
+                // As a tournament's entry does when the balance is short by 50,000 coins (SignUpTournamentPage.BriefBuyCoin).
+                MgrSingleton<DRAROVOStorePageManager>.instance.QuickBuyCoin = true;
+                MgrSingleton<DRAROVOStorePageManager>.instance.NeededCoin = 50000;
+                MgrSingleton<StorePageManager>.instance.RequestGetDiscounList();
+                string screen = run.Run("wait 2", "show");
+                Assert.DoesNotContain("StorePage", screen);
+                Assert.DoesNotContain("actualCoinCount \"20,000\"", screen);
+                Assert.Contains("BuyCoinPage(Clone)/BG1/ContentContainer/BuyCoinItem(Clone)/actualCoinCount \"72,000\"", screen);
+                Assert.Contains("BuyCoinPage(Clone)/BG1/ContentContainer/BuyCoinItem(Clone)/buyCoinBtn/priceTxt \"$9.99\"", screen);
+                screen = run.Run("click buyCoinBtn", "wait 2", "show");
+                Assert.Contains("\"MerchantItemID\":\"coin_pack_3\"", run.ServerLog.ToString());
+                Assert.False(run.Received("ws DeliverMerchantTransactionRequest"));
+                Assert.Contains("BuyCoinPage(Clone)/BG1/onClose [button]", screen);
+                screen = run.Run("click onClose", "wait 1", "show");
+                Assert.DoesNotContain("BuyCoinPage", screen);
+                Assert.False(MgrSingleton<DRAROVOStorePageManager>.instance.QuickBuyCoin);
             }
         }
 
