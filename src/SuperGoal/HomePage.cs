@@ -168,6 +168,7 @@ namespace SuperGoal {
             curRouletteKey = string.Format("{0}_CurrentRouletteLevel", MgrSingleton<DRAROVOUserManager>.instance.UserID);
 
             MgrSingleton<DRAROVODataLoadingManager>.instance.IsLoadingEnd = true;
+            MgrSingleton<DRAROVOHomePopupManager>.instance.SetIsInHomePage(true);
             MgrSingleton<DRAROVOUserGuideManager>.instance.UpdateTutorialStatus(false);
             if (!isPageInitialized) {
                 Initialization();
@@ -196,6 +197,7 @@ namespace SuperGoal {
         /// </summary>
         public override void onExit() {
             MgrSingleton<PageManager>.instance.sendPageMessage("ActivityTabPage", "exit");
+            MgrSingleton<DRAROVOHomePopupManager>.instance.SetIsInHomePage(false);
 
             StopAllCoroutines();
             ClearData();

@@ -2,6 +2,7 @@
 //
 // Data file:
 //   "http":    { PATH: [ { "type": MESSAGE, "body": {...} } ] }   a POST to PATH gets the first listed message's bytes
+//              (an entry with "when": { FIELD: value } answers only a request whose fields hold those values)
 //   "ws":      { REQUEST_TYPE: [ { "type": MESSAGE, "body": {...} }, ... ] }   each listed message is sent back in order
 //   "connect": [ { "type": MESSAGE, "body": {...} } ]               sent when a client connects
 //   "files":   { PATH: "text" }                                     a GET to PATH gets that text
@@ -139,9 +140,10 @@ namespace GameServer
                 object request = DecodeHttpRequest(body, entries);
                 string typeName = request == null ? "?" : request.GetType().Name;
                 Record("http " + path + " " + typeName, "<- http " + path + " " + typeName + " " + Json(request));
-                if (entries != null && entries.Count > 0)
+                JObject entry = entries?.OfType<JObject>().FirstOrDefault(e => Matches(e["when"] as JObject, request));
+                if (entry != null)
                 {
-                    reply = Build((JObject)entries[0], request, out string replyType);
+                    reply = Build(entry, request, out string replyType);
                     Print("-> " + replyType);
                 }
             }
@@ -156,6 +158,12 @@ namespace GameServer
             context.Response.ContentLength64 = reply.Length;
             context.Response.OutputStream.Write(reply, 0, reply.Length);
             context.Response.Close();
+        }
+
+        static bool Matches(JObject when, object request)
+        {
+            JObject fields = request == null ? new JObject() : JObject.FromObject(request);
+            return when == null || when.Properties().All(p => JToken.DeepEquals(fields[p.Name], p.Value));
         }
 
         void Record(string what, string line)
