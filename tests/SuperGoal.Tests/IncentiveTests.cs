@@ -5,8 +5,8 @@ namespace SuperGoal.Tests
 {
     /// <summary>
     /// J30 incentives: the daily login reward popup claims its day (prize page, header balance) and the relief fund
-    /// pushed while on the home page is offered and claimed. From home by the saved session (as J3);
-    /// data: data/promotions.json.
+    /// pushed while on the home page is offered and claimed; a credited share shows the share reward. From home by the
+    /// saved session (as J3); data: data/promotions.json.
     /// </summary>
     public class IncentiveTests
     {
@@ -67,6 +67,25 @@ namespace SuperGoal.Tests
                 string screen = run.Run("wait 1", "show");
                 Assert.Contains("HomePage(Clone)/OnSolo [button]", screen);
                 Assert.DoesNotContain("FreeSubsidyPage", screen);
+            }
+        }
+
+        [Fact]
+        public void CreditedShareShowsItsRewardAndConfirmCreditsTheAccount()
+        {
+            using (GameRun run = Start())
+            {
+                run.Run("wait 3", "click onClose", "wait 1", "click onClose", "wait 1");
+                // The server's reply to a credited share (UserSharingRequest, sent after a share page's platform share).
+                run.Server.Push("UserSharingResponse",
+                    "{ \"UserID\": 1001, \"IsUserShareIncentiveCredited\": true, \"UserShareIncentivePoints\": 300, " +
+                    "\"Account\": { \"ClientID\": 1001, \"TournamentID\": 0, \"Balance\": 12800 } }");
+                string screen = run.Run("wait 1", "show");
+                Assert.Contains("UserRewardPage(Clone)/UserCoinAccount \"12500\"", screen);
+                Assert.Contains("UserRewardPage(Clone)/receiveCoinsTxt \"300 coins\"", screen);
+                screen = run.Run("click onConfirm", "wait 1", "show");
+                Assert.DoesNotContain("UserRewardPage", screen);
+                Assert.Contains(Header + "\"12,800\"", screen);
             }
         }
     }
