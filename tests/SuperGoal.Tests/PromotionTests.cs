@@ -7,7 +7,7 @@ namespace SuperGoal.Tests
     /// J28 promotions: from home (saved session, as J3) "onPromotion" opens PromotionPage on the daily tab; each kind of
     /// row claims through its HTTP path and shows its prize (MultiplePrizeConfirmPage) or prompt; the tabs, a row's
     /// "onGO", "onDetails" and the gift pack (unpaid). Data: data/promotions.json (promotions-gift.json: the gift pack
-    /// first in the time-limited tab).
+    /// first in the time-limited tab; promotions-shortage.json: the exchange is refused for want of diamonds).
     /// </summary>
     public class PromotionTests
     {
@@ -94,6 +94,22 @@ namespace SuperGoal.Tests
                 Assert.False(run.Received("ws DeliverMerchantTransactionRequest"));
                 Assert.DoesNotContain("MultiplePrizeConfirmPage", screen);
                 Assert.Contains(Details + "ChristmasGiftPacks/onBuyChristmas [button]", screen);
+            }
+        }
+
+        [Fact]
+        public void ExchangeWithoutEnoughDiamondsOffersToGetThem()
+        {
+            using (GameRun run = StartAtHome("promotions-shortage.json"))
+            {
+                run.Run("click onPromotion", "wait 2", "click onLimitActivity", "wait 2", "click PromotionItem(Clone)/onClick", "wait 2",
+                    "click LimitExchangeContent(Clone)/onClaim");
+                Assert.True(run.WaitFor("http /api/promotion/exchange/claim ClaimPromotionExchangeItemRequest"));
+                string screen = run.Run("wait 1", "show");
+                Assert.Contains("PromptPage(Clone)/Style-1/promptTxt-1 \"You don't have enough Diamonds.\"", screen);
+                Assert.Contains("PromptPage(Clone)/Style-1/onConfirm/confirmTxt \"Get diamonds\"", screen);
+                run.Run("click onConfirm");
+                Assert.True(run.WaitFor("ws GetTournamentsRequest"));
             }
         }
     }
