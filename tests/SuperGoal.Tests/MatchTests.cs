@@ -82,6 +82,7 @@ namespace SuperGoal.Tests
                 Assert.Contains(Live + "HomeScore \"1\"", screen);
                 Assert.Contains(Live + "GameTime \"23:", screen);
                 Assert.Contains("MatchPage(Clone)/MatchTypeText1 \"Solo\"", screen);
+                Assert.Contains(Live + "Jackpot/onJackpot [button]", screen);
 
                 // The page swipes to the statistics by itself after kick-off and back; then the switch button opens them.
                 screen = run.Run("wait 6", "click PageSwitchBtn", "wait 2", "show");
