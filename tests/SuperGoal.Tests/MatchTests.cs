@@ -47,10 +47,18 @@ namespace SuperGoal.Tests
                 Assert.Contains(List + "MatchBar(Clone)/matchTime \"23'\"", screen);
                 Assert.Contains(List + "MatchBar(Clone)/participants \"1250\"", screen);
                 Assert.Contains(List + "MatchBar(Clone)/jackpot/jackpotValue \"125000\"", screen);
+                Assert.DoesNotContain("La Liga", screen);
 
                 PushScore(run, "EventState_Running", "2");
                 screen = run.Run("wait 1", "show");
                 Assert.Contains(List + "MatchBar(Clone)/homeScore \"2\"", screen);
+
+                // Fixtures: every match not finished, one date bar per competition and day.
+                screen = run.Run("click onFixtures", "wait 1", "show");
+                Assert.Contains(List + "MatchBar(Clone)/homeName \"Northbridge FC\"", screen);
+                Assert.Contains(List + "DateBar(Clone)/leagueName \"La Liga\"", screen);
+                Assert.Contains(List + "MatchBar(Clone)/homeName \"Real Montaña\"", screen);
+                Assert.Contains(List + "MatchBar(Clone)/matchStartTime \"18:00\"", screen);
 
                 screen = run.Run("click onResults", "wait 1", "show");
                 Assert.Contains(List + "MatchBar(Clone)/homeName \"Westvale Rovers\"", screen);
@@ -99,6 +107,8 @@ namespace SuperGoal.Tests
                 Assert.Contains("PlayerLineupsPage(Clone)/PlayerLineupsScrollView/PlayerLineupsContainer/CategoryBar(Clone)/title \"Starting line-up\"", screen);
                 Assert.Contains("PlayerBar(Clone)/homePlayer/name \"Sam Reed\"", screen);
                 Assert.Contains("PlayerBar(Clone)/awayPlayer/name \"Ivan Kos\"", screen);
+                Assert.Contains("CategoryBar(Clone)/title \"Substitutes\"", screen);
+                Assert.Contains("PlayerBar(Clone)/awayPlayer/name \"Omar Diaz\"", screen);
 
                 PushScore(run, "EventState_Running", "2");
                 screen = run.Run("click onClose", "wait 1", "show");
