@@ -123,6 +123,24 @@ namespace SuperGoal.Tests
         }
 
         [Fact]
+        public void PitchShowsTheCaseOfThisMatchOnlyWithItsMinute()
+        {
+            using (GameRun run = StartOnSoloList())
+            {
+                run.Run("wait 2", "click MatchBar(Clone)");
+                Assert.True(run.WaitFor("ws SubscribeChatChannelRequest"));
+                string pitch = Live + "MatchCaseContainer/FootballSystemPage(Clone)/";
+                // A case of another match is dropped; this match's yellow card shows the away card marker and its minute.
+                run.Server.Push("CaseChangedNotification", "{ \"MatchID\": 777, \"Case\": { \"MatchID\": 777, \"CaseType\": \"CASE_YC2\", \"CaseMinutes\": 12 } }");
+                string screen = run.Run("wait 1", "show");
+                Assert.DoesNotContain(pitch + "AwayYC/", screen);
+                run.Server.Push("CaseChangedNotification", "{ \"MatchID\": 601, \"Case\": { \"MatchID\": 601, \"CaseType\": \"CASE_YC2\", \"CaseMinutes\": 31, \"Weather\": \"Weather_Light_Rain\" } }");
+                screen = run.Run("wait 1", "show");
+                Assert.Contains(pitch + "AwayYC/TimeOfAwayYC \"31'\"", screen);
+            }
+        }
+
+        [Fact]
         public void AnAbandonedMatchRowOpensNoMatchPage()
         {
             using (GameRun run = StartOnSoloList())
