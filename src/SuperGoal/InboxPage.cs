@@ -59,6 +59,8 @@ namespace SuperGoal
         public override void onEnter()
         {
             registerMessageHandler(eUIMessage.UMSG_PAGE_REFRESH, onReceiveMessage);
+            // A letter's "go to match" asks for the match list, which opens while the inbox is open.
+            MgrSingleton<SoloMatchListManager>.instance.IsInInboxPage = true;
             container = getVarNode("Container");
             inboxSVController = getVarNode("InboxContainer").GetComponent<InboxSVController>();
             container.SetActive(true);
@@ -69,6 +71,7 @@ namespace SuperGoal
         public override void onExit()
         {
             removeMessageHandler(eUIMessage.UMSG_PAGE_REFRESH, onReceiveMessage);
+            MgrSingleton<SoloMatchListManager>.instance.IsInInboxPage = false;
             SaveLetterStates();
             UnRegClickAllEvent();
             UnRegPageAllEvent();
