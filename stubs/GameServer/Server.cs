@@ -5,7 +5,8 @@
 //   "ws":      { REQUEST_TYPE: [ { "type": MESSAGE, "body": {...} }, ... ] }   each listed message is sent back in order
 //   "connect": [ { "type": MESSAGE, "body": {...} } ]               sent when a client connects
 //   "files":   { PATH: "text" }                                     a GET to PATH gets that text
-// A body is JSON of the protocol class; a string "$request.A.B" takes that field of the received request.
+// A body is JSON of the protocol class; a string "$request.A.B" takes that field of the received request, and "$now"
+// the server's current time (UTC ticks, as the protocol's times are).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -328,6 +329,10 @@ namespace GameServer
 
         static JToken Substitute(JToken token, object request)
         {
+            if (token.Type == JTokenType.String && (string)token == "$now")
+            {
+                return new JValue(DateTime.UtcNow.Ticks);
+            }
             if (token.Type == JTokenType.String && ((string)token).StartsWith("$request."))
             {
                 object value = request;

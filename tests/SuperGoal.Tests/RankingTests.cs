@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace SuperGoal.Tests
@@ -41,6 +42,8 @@ namespace SuperGoal.Tests
                 Assert.Contains(Page + "RankScrollView/RankContainer/RankBar(Clone)/coin/wonCoinCount \"182,000\"", screen);
                 Assert.Contains(Page + "MyRankItem/MyRankNumBG/MyRankNumTxt \"4\"", screen);
                 Assert.Contains(Page + "onPrize1/Prize1/Prize1Count \"500\"", screen);
+                // The countdown to the week's end (server time from the metadata): under 7 days.
+                Assert.Matches(Regex.Escape(Page) + "CurrentObj/TimeTxt \"0[0-6]d [0-2][0-9]h [0-5][0-9]m\"", screen);
                 Assert.DoesNotContain("RankChangedNoticePage", screen);
 
                 screen = run.Run("click onPrize1", "wait 1", "show");
