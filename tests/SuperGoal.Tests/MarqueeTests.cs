@@ -4,7 +4,7 @@ using Xunit;
 namespace SuperGoal.Tests
 {
     /// <summary>
-    /// J35 marquee from the program's start (saved session, as J3) against data/marquee.json: the permanent marquees
+    /// J35 marquee from the program's start (saved session, as J3) against data/inbox-marquee.json: the permanent marquees
     /// asked for at data loading scroll in the header; the server's update notices ask for the list again (permanent)
     /// or for the one instant message, which scrolls next.
     /// </summary>
@@ -19,7 +19,7 @@ namespace SuperGoal.Tests
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
                 "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\" }");
-            using (GameRun run = new GameRun("marquee.json", folder))
+            using (GameRun run = new GameRun("inbox-marquee.json", folder))
             {
                 Assert.True(run.WaitFor("ws GetMarqueesRequest"));
                 string screen = run.Run("wait 2", "show");
