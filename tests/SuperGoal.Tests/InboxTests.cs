@@ -82,5 +82,21 @@ namespace SuperGoal.Tests
                 Assert.DoesNotContain("LetterBar(Clone)", screen);
             }
         }
+
+        [Fact]
+        public void AFailedClaimShowsTheErrorClosesTheLetterAndKeepsTheBalance()
+        {
+            using (GameRun run = new GameRun("inbox-claimfailed.json", SeededDataFolder()))
+            {
+                Assert.True(run.WaitFor("http /api/news/letter/list GetLettersRequest"));
+                run.Run("wait 4", "click OnInbox", "wait 1", "click LetterBar(Clone)", "wait 1", "click onCollect");
+                Assert.True(run.WaitFor("http /api/news/letter/claim ClaimLetterRewardRequest"));
+                string screen = run.Run("wait 1", "show");
+                Assert.Contains("\"Could not claim the reward. Please try again later.\"", screen);
+                Assert.DoesNotContain(Letter, screen);
+                Assert.DoesNotContain("MultiplePrizeConfirmPage", screen);
+                Assert.Contains("HeaderPage(Clone)/otherBananceContent/CoinAccount \"12,500\"", screen);
+            }
+        }
     }
 }
