@@ -28,7 +28,8 @@ namespace SuperGoal.Host
             GameObject uiCamera = new GameObject("UICamera");
             uiCamera.AddComponent<Camera>();
             uiCamera.transform.SetParent(global.transform, false);
-            global.AddComponent<Global>();
+            // The scene's background that Global holds (logout shows it again, home hides it).
+            global.AddComponent<Global>().globalBG = new GameObject("globalBG");
             global.SetActive(true);
             return uiRoot;
         }
