@@ -68,16 +68,59 @@ namespace UnityEngine
             return data != null && data.Length > 0;
         }
 
+        // A texture that holds no loaded bytes encodes as a blank (black) picture of its size.
         public byte[] EncodeToPNG()
         {
-            return m_Data ?? new byte[0];
+            return m_Data ?? BlankPng(m_Width, m_Height);
+        }
+
+        private static byte[] BlankPng(int width, int height)
+        {
+            var pixels = new System.IO.MemoryStream();
+            using (var zlib = new System.IO.Compression.ZLibStream(pixels, System.IO.Compression.CompressionLevel.Fastest, true))
+            {
+                byte[] row = new byte[1 + width * 3]; // filter byte 0, then RGB
+                for (int y = 0; y < height; y++)
+                    zlib.Write(row, 0, row.Length);
+            }
+            var png = new System.IO.MemoryStream();
+            png.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 }, 0, 8);
+            byte[] header = new byte[13];
+            System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(header, width);
+            System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(header.AsSpan(4), height);
+            header[8] = 8; // bit depth
+            header[9] = 2; // colour type RGB
+            PngChunk(png, "IHDR", header);
+            PngChunk(png, "IDAT", pixels.ToArray());
+            PngChunk(png, "IEND", new byte[0]);
+            return png.ToArray();
+        }
+
+        private static void PngChunk(System.IO.Stream png, string type, byte[] data)
+        {
+            byte[] typeAndData = new byte[4 + data.Length];
+            Encoding.ASCII.GetBytes(type, 0, 4, typeAndData, 0);
+            data.CopyTo(typeAndData, 4);
+            uint crc = 0xFFFFFFFF;
+            foreach (byte b in typeAndData)
+            {
+                crc ^= b;
+                for (int k = 0; k < 8; k++)
+                    crc = (crc & 1) != 0 ? 0xEDB88320 ^ (crc >> 1) : crc >> 1;
+            }
+            byte[] number = new byte[4];
+            System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(number, data.Length);
+            png.Write(number, 0, 4);
+            png.Write(typeAndData, 0, typeAndData.Length);
+            System.Buffers.Binary.BinaryPrimitives.WriteUInt32BigEndian(number, ~crc);
+            png.Write(number, 0, 4);
         }
 
         public void Apply()
         {
         }
 
-        // Nothing is drawn here, so there are no screen pixels to read.
+        // Nothing is drawn here, so there are no screen pixels to read: the picture stays blank.
         public void ReadPixels(Rect source, int destX, int destY)
         {
         }
