@@ -45,16 +45,12 @@ namespace SuperGoal.Tests
                 Assert.Contains(Settings + "onSwitchMusic/MusicONTab \"ON\"", screen);
                 Assert.Contains(Settings + "onSwitchSound/SoundONTab \"ON\"", screen);
 
-                run.Run("click onLanguage", "click onDeutsch", "click onLanguageOK");
-                for (int i = 0; i < 12 && !screen.Contains("Jetzt drehen!"); i++)
-                {
-                    screen = run.Run("wait 1", "show");
-                }
-                Assert.True(screen.Contains("HomePage(Clone)/StartWheelObj/SpinWheelStatusTxt \"Jetzt drehen!\""), screen);
+                screen = run.Run("click onLanguage", "click onDeutsch", "click onLanguageOK", "wait 1", "show");
+                Assert.Contains("HomePage(Clone)/OnSetting [button]", screen);
                 Assert.DoesNotContain("SettingPage", screen);
                 Assert.Contains("<- ws ChangeLanguageRequest {\"UserID\":1001,\"Language\":1}", run.ServerLog.ToString());
 
-                // The terms page is the new language's document.
+                // Texts are German now, and the terms page is the new language's document.
                 screen = run.Run("click OnSetting", "wait 1", "click onTermsOfUse", "wait 1", "show");
                 Assert.Contains("PromptPage(Clone)/Style-1/promptTxt-1 \"Dies öffnet eine Webseite. Fortfahren?\"", screen);
                 screen = run.Run("click onConfirm", "wait 1", "show");

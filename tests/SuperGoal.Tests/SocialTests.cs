@@ -58,7 +58,7 @@ namespace SuperGoal.Tests
         }
 
         [Fact]
-        public void ARefusedBindingShowsTheServersReason()
+        public void ARefusedBindingOrLoginShowsTheServersReason()
         {
             // The same world, with the server refusing the OAuth sign-in.
             JObject data = JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "settings.json")));
@@ -74,6 +74,16 @@ namespace SuperGoal.Tests
                 Assert.Contains(Profile + "BindingFailedContent/BindingFailedAni/failedTxt \"Sign-in failed: invalid account id.\"", screen);
                 Assert.DoesNotContain("BindingSucceccContent", screen);
                 Assert.Contains("HomePage(Clone)", screen);
+            }
+            // A refused login stays on the login page with the reason.
+            using (GameRun run = new GameRun(dataFile))
+            {
+                run.Run("wait 3", "click OnNext", "wait 1", "click onMore", "click onTwitter");
+                Assert.True(run.WaitFor("ws LoginOAuthRequest"));
+                string screen = run.Run("wait 1", "show");
+                Assert.Contains("PromptPage(Clone)/Style-2/promptTxt-2 \"Sign-in failed: invalid account id.\"", screen);
+                Assert.Contains("LoginPage(Clone)/onVisitor [button]", screen);
+                Assert.False(run.Received("ws ChangeLanguageRequest"));
             }
             File.Delete(dataFile);
         }
