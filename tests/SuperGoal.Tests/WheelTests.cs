@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -61,7 +62,40 @@ namespace SuperGoal.Tests
                 Assert.DoesNotContain("RouletteResultPage", screen);
                 Assert.DoesNotContain("LuckWheelPage", screen);
                 Assert.Contains("HomePage(Clone)/OnSolo [button]", screen);
+
+                // The claim reply used the day's last chance: the next spin is refused before any claim.
+                screen = run.Run("click onStartWheel", "wait 1", "click onPlay", "show");
+                Assert.Contains("PromptPage(Clone)/Style-2/promptTxt-2 \"The wheel is not available right now.\"", screen);
+                screen = run.Run("wait 1", "show");
+                Assert.DoesNotContain("LuckWheelPage", screen);
+                Assert.Single(run.ServerLog.ToString().Split('\n'), l => l.Contains("<- http /api/achievement/roulette/claim"));
             }
+        }
+
+        [Fact]
+        public void AFailedClaimPromptsAndItsConfirmationTakesTheWheelAway()
+        {
+            JObject data = JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "wheels.json")));
+            ((JObject)data["http"]).Remove("/api/achievement/roulette/claim");
+            string dataFile = Path.Combine(Path.GetTempPath(), "wheels-noclaim-" + Guid.NewGuid().ToString("N") + ".json");
+            File.WriteAllText(dataFile, data.ToString());
+            using (GameRun run = new GameRun(dataFile, SeededDataFolder()))
+            {
+                Assert.True(run.WaitFor("http /api/achievement/roulette/info", 20));
+                ShowUntil(run, "StartWheelObj/SpinWheelStatusTxt \"Spin now!\"", 15);
+                run.Run("click onStartWheel", "wait 1", "click onPlay");
+                Assert.True(run.WaitFor("http /api/achievement/roulette/claim ClaimRouletteRequest"));
+                string screen = run.Run("wait 1", "show");
+                Assert.Contains("PromptPage(Clone)/Style-1/promptTxt-1 \"Network error. Please try again.\"", screen);
+                // The wheel keeps turning behind the prompt until it is confirmed.
+                Assert.Contains("LuckWheelPage(Clone)/WheelLevelTxt", screen);
+
+                screen = run.Run("wait 4", "click onClose", "wait 1", "show");
+                Assert.DoesNotContain("LuckWheelPage", screen);
+                Assert.DoesNotContain("RouletteResultPage", screen);
+                Assert.Contains("HeaderPage(Clone)/otherBananceContent/CoinAccount \"12,500\"", screen);
+            }
+            File.Delete(dataFile);
         }
 
         [Fact]
