@@ -176,10 +176,9 @@ namespace SuperGoal {
                     sectorDescTxts[rouletteItems[i].ItemPosition-1].gameObject.SetActive(false);
                     sectorImgs[rouletteItems[i].ItemPosition-1].sprite = sprite;
                 }
-                // The amount text is indexed by list order, not by ItemPosition, unlike the image
-                // and name. The amount is truncated to int and shown with thousands separators,
+                // The amount is truncated to int and shown with thousands separators,
                 // for example 12500 becomes "12,500".
-                sectorCountTxts[i].text = ((int)rouletteItems[i].PropAmount).ToString("#,##0");
+                sectorCountTxts[rouletteItems[i].ItemPosition-1].text = ((int)rouletteItems[i].PropAmount).ToString("#,##0");
             }
         }
 

@@ -9,7 +9,7 @@ namespace SuperGoal.Tests
     /// J19 the daily lucky wheel (home "onStartWheel" → LuckWheelPage → RouletteResultPage, and the roulette level-up
     /// animation) and J20 the fortune wheel for diamonds (header "OnBuyDiamond" → DiamondObtainPage), from the start
     /// with the saved session of HomeTests, against data/wheels.json (home.json without the home popups, plus a
-    /// twelve-sector level-2 wheel, its claim, the recommended recharge and two fortune tiers).
+    /// twelve-sector level-2 wheel listed from the last sector to the first, its claim, the recommended recharge and two fortune tiers).
     /// </summary>
     public class WheelTests
     {
@@ -42,6 +42,7 @@ namespace SuperGoal.Tests
                 string screen = ShowUntil(run, "StartWheelObj/SpinWheelStatusTxt \"Spin now!\"", 15);
                 screen = run.Run("click onStartWheel", "wait 1", "show");
                 Assert.Contains("LuckWheelPage(Clone)/WheelLevelTxt \"Wheel level 2\"", screen);
+                // Each amount sits on its prize's ItemPosition, whatever the order of the list.
                 Assert.Contains("wheelContainer/Sector4/SectorCount4 \"1,000\"", screen);
                 Assert.Contains("wheelContainer/Sector12/SectorCount12 \"10,000\"", screen);
 
