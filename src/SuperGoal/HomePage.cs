@@ -432,7 +432,7 @@ namespace SuperGoal {
         }
 
         void OnGameDonotWink() {
-			var gameData = Singleton<MiniGameMgr>.instance.GetServerGameInfo(GameMachineType.GameMachine_Type_KeepJump);
+			var gameData = Singleton<MiniGameMgr>.instance.GetServerGameInfo(GameMachineType.GameMachine_Type_DonnotWink);
 			if(gameData == null){
 				MgrSingleton<PageManager>.instance.PushGeneralPromptPage(PromptType.PROMPT_PURE_TEXT, string.Empty, "@MiniGameNotAvaliable", 2f);
 				return ;
