@@ -56,7 +56,8 @@ namespace SuperGoal.Host
                         e.delta = new Vector2(Number(words[2]), Number(words[3]));
                         e.position += e.delta;
                         Send<IDragHandler>(go, (h, d) => h.OnDrag(d), e);
-                        EngineHost.Step();
+                        // A finger's drag lasts a moment: what follows the pointer (tweens) gets there before it lifts.
+                        EngineHost.RunFor(0.2f);
                         Send<IEndDragHandler>(go, (h, d) => h.OnEndDrag(d), e);
                     });
                     break;
