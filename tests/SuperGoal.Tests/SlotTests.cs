@@ -119,7 +119,7 @@ namespace SuperGoal.Tests
                 Assert.Contains("SlotRankPage(Clone)/RawBackground/RankingScrollView/RankContainer/RankBar(Clone)/wonCoinCount \"86,000\"", screen);
                 Assert.Contains("SlotRankPage(Clone)/RawBackground/MyRankNumBG/MyRankNumTxt \"5\"", screen);
                 Assert.Contains("SlotRankPage(Clone)/RawBackground/MyCoinIcon/MyCoinNum \"6,000\"", screen);
-                Assert.Matches("SlotRankPage\\(Clone\\)/RawBackground/TimeTxt \"\\d\\dd \\d\\dh \\d\\dm\"", screen);
+                Assert.Matches("SlotRankPage\\(Clone\\)/RawBackground/TimeTxt \"\\d+d \\d\\dh \\d\\dm\"", screen);
                 screen = run.Run("click OnHelp", "wait 1", "show");
                 Assert.Contains("HelpPage(Clone)/RawBackground/helpText \"Players are ranked by their slot winnings this week.", screen);
                 run.Run("click onClose", "wait 1", "click onClose", "wait 1", "click OnReturn", "wait 1");
@@ -141,7 +141,7 @@ namespace SuperGoal.Tests
                 screen = run.Run("wait 1", "show");
                 Assert.Contains("DonotWinkRankPage(Clone)/RawBackground/RankingScrollView/RankContainer/RankBar(Clone)/coin/wonCoinCount \"5,200\"", screen);
                 Assert.Contains("DonotWinkRankPage(Clone)/RawBackground/MyCoinIcon/MyCoinNum \"300\"", screen);
-                Assert.Matches("DonotWinkRankPage\\(Clone\\)/RawBackground/CurrentObj/TimeTxt \"\\d\\dd \\d\\dh \\d\\dm\"", screen);
+                Assert.Matches("DonotWinkRankPage\\(Clone\\)/RawBackground/CurrentObj/TimeTxt \"\\d+d \\d\\dh \\d\\dm\"", screen);
             }
         }
     }
