@@ -60,6 +60,14 @@ namespace SuperGoal
         }
 
         /// <summary>
+        /// Messages that came while the chat was hidden (or before it was first opened) show when it opens.
+        /// </summary>
+        void OnEnable()
+        {
+            UpdateItems();
+        }
+
+        /// <summary>
         /// Rebuilds the rows from the data, keeping the scroll position.
         /// </summary>
         public void UpdateItems()
