@@ -7,6 +7,8 @@
 //              (one with "when" only to a request whose fields hold those values)
 //   "connect": [ { "type": MESSAGE, "body": {...} } ]               sent when a client connects
 //   "files":   { PATH: "text" }                                     a GET to PATH gets that text
+//   "base":    "NAME.json"                                          a data file beside this one whose entries this
+//              file's replace, one PATH or REQUEST_TYPE at a time (null takes one away)
 // A body is JSON of the protocol class; a string "$request.A.B" takes that field of the received request, and "$now"
 // the server's current time (UTC ticks, as the protocol's times are).
 using System;
@@ -42,9 +44,21 @@ namespace GameServer
 
         public Server(string dataFile, int wsPort, TextWriter log)
         {
-            data = JObject.Parse(File.ReadAllText(dataFile));
+            data = Load(dataFile);
             this.wsPort = wsPort;
             this.log = log ?? Console.Out;
+        }
+
+        static JObject Load(string dataFile)
+        {
+            JObject own = JObject.Parse(File.ReadAllText(dataFile));
+            if (own["base"] == null)
+            {
+                return own;
+            }
+            JObject merged = Load(Path.Combine(Path.GetDirectoryName(dataFile), (string)own["base"]));
+            merged.Merge(own, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace, MergeNullValueHandling = MergeNullValueHandling.Merge });
+            return merged;
         }
 
         public void Start()
