@@ -90,8 +90,8 @@ namespace SuperGoal
                 user.Email = response.Email;
                 user.EmailConfirmed = response.EmailConfirmed;
             }
-            MgrSingleton<PageManager>.instance.refreshPage("MailBindPage", "showPage");
-            MgrSingleton<PageManager>.instance.refreshPage("RedeemPage", "refreshEmailBindingState");
+            MgrSingleton<PageManager>.instance.refreshPage("BindingPage", "showPage");
+            MgrSingleton<PageManager>.instance.refreshPage("RedeemMailPage", "refreshEmailBindingState");
         }
 
         /// <summary>
@@ -128,12 +128,12 @@ namespace SuperGoal
                 return;
             }
             // The page reads the state it had before this send to pick its next panel.
-            MgrSingleton<PageManager>.instance.refreshPage("MailBindPage", "linkSended");
+            MgrSingleton<PageManager>.instance.refreshPage("BindingPage", "linkSended");
             emailInfo.Email = response.Email;
             emailInfo.EmailConfirmed = false;
             emailState = BindState.Sended;
             MgrSingleton<DRAROVOUserManager>.instance.SetEmail(response.Email);
-            MgrSingleton<PageManager>.instance.refreshPage("RedeemPage", "refreshEmailBindingState");
+            MgrSingleton<PageManager>.instance.refreshPage("RedeemPage", "sendEmailSuccess");
         }
     }
 }

@@ -187,6 +187,16 @@ namespace SuperGoal
             MailBindPageManager.BindState _state = MgrSingleton<MailBindPageManager>.instance.GetEmailState();
             if (_state == MailBindPageManager.BindState.Binded)
             {
+                // Once bound, the follow-up stored by ShowEmail (BagPage's or RedeemConfigPage's) runs
+                // in place of this page.
+                if (bangdEmailCB != null)
+                {
+                    Action cb = bangdEmailCB;
+                    bangdEmailCB = null;
+                    OnClose();
+                    cb();
+                    return;
+                }
                 getVar<Text>("EmailConfirmTxt").text = MgrSingleton<DRAROVOUserManager>.instance.UserInfo.Email;
                 getVarNode("notBindingContent").SetActive(false);
             }

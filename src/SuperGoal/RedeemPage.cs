@@ -144,6 +144,20 @@ namespace SuperGoal
 			}
 		}
 
+		/// <summary>
+		/// Shown (also back from DiamondObtainPage) or left by a page change (onViewImmediately, OnbtnJewelGetMore):
+		/// the next coupon list refreshes the shown page or opens it again.
+		/// </summary>
+		public override void onResume()
+		{
+			MgrSingleton<MallManager>.instance.SetIsInRedeemPage (true);
+		}
+
+		public override void onPause()
+		{
+			MgrSingleton<MallManager>.instance.SetIsInRedeemPage (false);
+		}
+
 		public override void onExit()
 		{
 
