@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Xunit;
 
 namespace SuperGoal.Tests
@@ -14,8 +15,12 @@ namespace SuperGoal.Tests
         const string Bag = "ui_changePage/BagPage(Clone)/BagPageParent/contentParent/";
         const string Config = "ui_pushPage/RedeemConfigPage(Clone)/RawBackground/";
 
-        static GameRun StartAtHome(string dataFile)
+        internal static GameRun StartAtHome(string dataFile)
         {
+            // Each run is a fresh start of the program: the bag's static selection and shown flag left by an earlier
+            // run in this test process are cleared.
+            typeof(BagPage).GetField("curProp", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(BagPage).GetField("isInBagPage", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             string folder = GameRun.NewDataFolder();
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "playerprefs.json"),

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -13,18 +12,6 @@ namespace SuperGoal.Tests
     {
         const string Page = "ui_changePage/RedeemPage(Clone)/";
 
-        static GameRun StartAtHome(string dataFile)
-        {
-            string folder = GameRun.NewDataFolder();
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
-                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\" }");
-            GameRun run = new GameRun(dataFile, folder);
-            Assert.True(run.WaitFor("ws GetUserWonRequest", 20));
-            run.Run("wait 3", "click onClose", "wait 1", "click onClose", "wait 8");
-            return run;
-        }
-
         static void Shows(string screen, string line)
         {
             Assert.True(screen.Contains(line), "missing: " + line + "\n" + screen);
@@ -33,7 +20,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void RedeemMallSellsCouponsForDiamondsAndListsMyRedemptions()
         {
-            using (GameRun run = StartAtHome("bag.json"))
+            using (GameRun run = BagTests.StartAtHome("bag.json"))
             {
                 run.Run("click OnRedeem");
                 Assert.True(run.WaitFor("http /api/prop/mall/coupon/templates"));
@@ -81,7 +68,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void AfterASuccessTheBagShowsTheDiamondsAndTheirUseOpensTheMallAgain()
         {
-            using (GameRun run = StartAtHome("bag.json"))
+            using (GameRun run = BagTests.StartAtHome("bag.json"))
             {
                 run.Run("click OnRedeem", "wait 3", "click onRedeem", "wait 1", "click onRedeem", "wait 2");
                 string screen = run.Run("click onViewImmediately", "wait 3", "show");
@@ -100,7 +87,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void ACouponForAnUnboundPlayerAsksForTheEmailAndIsAskedForAgainOnceTheLinkIsSent()
         {
-            using (GameRun run = StartAtHome("bagunbound.json"))
+            using (GameRun run = BagTests.StartAtHome("bagunbound.json"))
             {
                 run.Run("click OnRedeem", "wait 3", "click onRedeem", "wait 1");
                 string screen = run.Run("click onRedeem", "wait 2", "show");
