@@ -204,6 +204,8 @@ namespace SuperGoal
 				this.disableCashout.SetActive(false);
 			}
 			this.confirmCashoutTimer.ReStartTimer();
+			this.cashoutBtn.gameObject.SetActive(false);
+			this.confirmCashoutBtn.gameObject.SetActive(true);
 			this.confirmCashoutBtn.enabled = true;
 			// The quote is frozen at click time. Later RefreshCashoutAmount calls then cannot
 			// change the amount the player agreed to. It is also stored per order ID for the
