@@ -95,6 +95,13 @@ namespace SuperGoal.Tests
                 screen = run.Run("click onMyBets", "wait 2", "show");
                 Assert.Equal(2, Regex.Matches(run.ServerLog.ToString(), "<- ws UserSoloOrdersRequest \\{\"UserID\":1001,\"MatchID\":0,").Count);
                 Assert.Contains(All + "SingleScrollView/SingleContentParent/OrderBar(Clone)/homeName \"Northbridge FC\"", screen);
+
+                // A bet's row opens its match.
+                run.Run("click OrderBar(Clone)");
+                Assert.True(run.WaitFor("ws GetGameRunnerRequest"));
+                Assert.Contains("<- ws GetGameRunnerRequest {\"Language\":2,\"MatchID\":601}", run.ServerLog.ToString());
+                screen = run.Run("wait 2", "show");
+                Assert.Contains("MatchPage(Clone)/MatchLivePageContainer/MatchLivePageContent(Clone)/MatchPageRoot/HomeTeamName \"Northbridge FC\"", screen);
             }
         }
 
