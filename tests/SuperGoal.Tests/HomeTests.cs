@@ -53,7 +53,7 @@ namespace SuperGoal.Tests
                     "ws GetPositionsRequest", "ws GetMetaDataMessageRequest", "http /api/news/letter/list GetLettersRequest",
                     "http /api/vip/vip/account GetUserVipAccountRequest", "http /api/prop/pack/props GetPackagePropsRequest" })
                 {
-                    Assert.True(run.Received(request), request);
+                    Assert.True(run.WaitFor(request, 3), request);
                 }
                 string screen = run.Run("wait 3", "show");
                 Assert.Contains("HeaderPage(Clone)/otherBananceContent/CoinAccount \"12,500\"", screen);
