@@ -169,6 +169,15 @@ namespace SuperGoal.Tests
                 screen = run.Run("wait 3", "click MatchOddsContent(Clone)/onHome", "wait 1", "click onAddSecond", "click onAddThird", "wait 1", "show");
                 Assert.Contains("\"You don't have enough coins. Buy more?\"", screen);
                 Assert.Contains(Trading + "bettingContainer/BetValue \"5000\"", screen);
+
+                // A price the server no longer takes cancels quietly: the stake stays for another try at the odds shown.
+                int before = Count(run, "ws PlaceOrderRequest");
+                run.Run("wait 3", "click onRemoveAmount", "click onAddFirst", "click onAddFirst", "wait 1", "click onBet");
+                Assert.True(WaitForAnother(run, "ws PlaceOrderRequest", before));
+                screen = run.Run("wait 1", "show");
+                Assert.Contains(Trading + "bettingContainer/BetValue \"2000\"", screen);
+                Assert.Contains(Trading + "bettingContainer/selectionOddsTxt \"Odds  1.65\"", screen);
+                Assert.Contains(Trading + "bettingContainer/onBet [button]", screen);
             }
         }
 
@@ -184,6 +193,25 @@ namespace SuperGoal.Tests
                 Assert.Matches("<- ws GetOrderRequest \\{\"UserID\":1001,\"MatchID\":601,\"TournamentID\":0,\"ClientOrderID\":\"[0-9a-f-]{36}\"", run.ServerLog.ToString());
                 screen = run.Run("wait 1", "show");
                 Assert.Contains(Trading + "placeOrderSuccessObj/betAmountOfSuccessTxt \"6000\"", screen);
+            }
+        }
+
+        [Fact]
+        public void ARefusedCashOutShowsTheFailure()
+        {
+            using (GameRun run = OpenMatch())
+            {
+                int before = Count(run, "ws PlaceOrderRequest");
+                run.Run("click MatchOddsContent(Clone)/onDraw", "wait 1", "click onAddFirst", "wait 1", "click onBet");
+                Assert.True(WaitForAnother(run, "ws PlaceOrderRequest", before));
+                int runners = Count(run, "ws GetGameRunnerRequest");
+                run.Run("wait 2", "click onSell", "wait 1", "click onConfirmSell");
+                Assert.True(WaitForAnother(run, "ws PlaceOrderRequest", before + 1));
+                Assert.Contains("\"RequestAmount\":-986.0,\"RequestPrice\":3.65,", run.ServerLog.ToString());
+                string screen = run.Run("wait 1", "show");
+                Assert.Contains(Trading + "bettedContainer/cashoutContainer/cashoutPromptTxt \"System error. Please try again later.\"", screen);
+                Assert.DoesNotContain("Cashed out", screen);
+                Assert.True(WaitForAnother(run, "ws GetGameRunnerRequest", runners));
             }
         }
 
