@@ -15,13 +15,13 @@ namespace SuperGoal.Tests
         const string Trading = "ui_changePage/MatchPage(Clone)/TradingParent/TradingPage(Clone)/";
         const string Board = Trading + "TradingContentContainer/";
 
-        internal static GameRun OpenMatch()
+        internal static GameRun OpenMatch(string dataFile = "betting.json")
         {
             string folder = GameRun.NewDataFolder();
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
                 "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\" }");
-            GameRun run = new GameRun("betting.json", folder);
+            GameRun run = new GameRun(dataFile, folder);
             Assert.True(run.WaitFor("ws GetUserWonRequest", 20));
             run.Run("wait 3", "click OnSolo");
             Assert.True(run.WaitFor("ws GetMatchProfilesRequest"));

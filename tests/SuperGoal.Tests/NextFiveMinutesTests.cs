@@ -72,14 +72,18 @@ namespace SuperGoal.Tests
         }
 
         [Fact]
-        public void ANoGoalRoundShowsTheLostBanner()
+        public void ARoundRunningWhenTheMatchOpensShowsItsCountdownThenNoGoalLosesIt()
         {
-            using (GameRun run = BettingTests.OpenMatch())
+            // data/betting-running.json: betting.json whose GetMatchOrdersResponse holds an open bet of this market, placed now.
+            using (GameRun run = BettingTests.OpenMatch("betting-running.json"))
             {
-                string id = BetOnAGoal(run);
-                run.Run("wait 2");
-                Settle(run, id, -1000);
-                string screen = run.Run("wait 1", "show");
+                string screen = run.Run("click onRight", "wait 3", "show");
+                Assert.Matches(Regex.Escape(Content + "countdownImage/countdownText \"04:5") + "[0-9]\"", screen);
+                Assert.Contains(Content + "myBets/onMyBets/unsettleOrdersImage/unsettleOrdersCount \"1\"", screen);
+                Assert.False(run.Received("ws PlaceOrderRequest"));
+
+                Settle(run, "c-7200", -500);
+                screen = run.Run("wait 1", "show");
                 Assert.Contains(Content + "ResultContainer/resultText \"No goal this time. Better luck next time!\"", screen);
             }
         }
