@@ -63,7 +63,7 @@ namespace SuperGoal.Tests
             // The same world, with the server refusing the OAuth sign-in.
             JObject data = JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "settings.json")));
             data["ws"]["LoginOAuthRequest"][0]["body"]["LoginResult"]["ErrorCode"] = "InvalidOAuthOpenId";
-            string dataFile = Path.Combine(Path.GetTempPath(), "supergoal-bindfailed-" + Guid.NewGuid().ToString("N") + ".json");
+            string dataFile = Path.Combine(Path.Combine(AppContext.BaseDirectory, "data"), "supergoal-bindfailed-" + Guid.NewGuid().ToString("N") + ".json");
             File.WriteAllText(dataFile, data.ToString());
             using (GameRun run = new GameRun(dataFile, SettingsTests.SeededDataFolder(", \"1001_CurrentUserLevel\": 5")))
             {

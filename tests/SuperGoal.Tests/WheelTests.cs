@@ -77,8 +77,8 @@ namespace SuperGoal.Tests
         public void AFailedClaimPromptsAndItsConfirmationTakesTheWheelAway()
         {
             JObject data = JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "wheels.json")));
-            ((JObject)data["http"]).Remove("/api/achievement/roulette/claim");
-            string dataFile = Path.Combine(Path.GetTempPath(), "wheels-noclaim-" + Guid.NewGuid().ToString("N") + ".json");
+            data["http"]["/api/achievement/roulette/claim"] = JValue.CreateNull();
+            string dataFile = Path.Combine(Path.Combine(AppContext.BaseDirectory, "data"), "wheels-noclaim-" + Guid.NewGuid().ToString("N") + ".json");
             File.WriteAllText(dataFile, data.ToString());
             using (GameRun run = new GameRun(dataFile, SeededDataFolder()))
             {
