@@ -10,7 +10,7 @@ namespace SuperGoal.Tests
     /// </summary>
     public class ChatTests
     {
-        const string Chat = "ui_changePage/MatchPage(Clone)/BottomHalfContainer/TradingParent/ChatPage(Clone)/";
+        const string Chat = "ui_changePage/MatchPage(Clone)/TradingParent/ChatPage(Clone)/";
         const string Rows = Chat + "MyScrollRect/Content/ChatItem(Clone)/";
         const string Badge = "ui_changePage/MatchPage(Clone)/BottomButtons/OnChat/newChatMsgImage/newChatMsgCount";
 
