@@ -739,14 +739,16 @@ namespace SuperGoal
 				for (int i = 0; i < response.Tournaments.Count; i++)
 				{
 					var tournamentLevel = response.Tournaments[i].DefinitonNode.Definition.TournamentLevel;
-					// Copper, Silver and Gold levels count as coin tournaments. Others are
-					// skipped.
+					// Copper, Silver and Gold levels count as coin tournaments, the others as gift
+					// tournaments.
 					if(tournamentLevel == DRAROVO.GoalOn.Frontend.Protocol.TournamentLevel.TournamentLevel_Copper ||
 						tournamentLevel == DRAROVO.GoalOn.Frontend.Protocol.TournamentLevel.TournamentLevel_Silver ||
 						tournamentLevel == DRAROVO.GoalOn.Frontend.Protocol.TournamentLevel.TournamentLevel_Gold)
 					{
 						coinTournaments.Add(response.Tournaments[i]);
 					}
+					else
+						giftTournaments.Add(response.Tournaments[i]);
 				}
 
 				if (isInTransactionPage)

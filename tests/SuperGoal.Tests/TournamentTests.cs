@@ -1,0 +1,111 @@
+using System.IO;
+using Xunit;
+
+namespace SuperGoal.Tests
+{
+    /// <summary>
+    /// J21-J24 tournaments: from home by the saved session (as J3), the coin tiers and the gift cards, the tier
+    /// missions, joining and entering, my tournaments and the tournament popup. Data: data/tournaments.json (coin
+    /// tournaments, a coin popup) and data/tournaments-gift.json (gift tournaments, a gift popup); the server time is
+    /// two hours before the first match.
+    /// </summary>
+    public class TournamentTests
+    {
+        const string List = "TournamentListPage(Clone)/";
+        const string Card = "TournamentContentParent/TournamentContent(Clone)/Container/";
+
+        static GameRun Start(string dataFile)
+        {
+            string folder = GameRun.NewDataFolder();
+            Directory.CreateDirectory(folder);
+            // newUserWithActivity: not the first visit, so the tournament popup is queued.
+            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
+                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\", \"newUserWithActivity1001\": 1 }");
+            GameRun run = new GameRun(dataFile, folder);
+            Assert.True(run.WaitFor("ws GetUserWonRequest", 20));
+            // The home popups: the daily reward and the win close first; the tournament popup follows.
+            run.Run("wait 3", "click onClose", "wait 1", "click onClose", "wait 2");
+            return run;
+        }
+
+        [Fact]
+        public void CoinTiersShowPlayersFeesMissionsAndCards()
+        {
+            using (GameRun run = Start("tournaments.json"))
+            {
+                string screen = run.Run("show");
+                Assert.Contains("TournamentActivity(Clone)/ActivityContainer/tournamentContent/homeTeamName \"Northbridge FC\"", screen);
+                screen = run.Run("click onClose", "wait 1", "click OnCoinTournaments", "wait 2", "show");
+                Assert.DoesNotContain("TournamentActivity", screen);
+                Assert.Contains("<- ws GetTournamentsRequest {\"UserID\":1001,\"Language\":2,\"Type\":0", run.ServerLog.ToString());
+                Assert.Contains("<- ws GetTournamentParticipantsByTypeRequest {\"UserID\":1001,\"Rewardable\":\"0\"}", run.ServerLog.ToString());
+                Assert.Contains(List + "CoinsTournamentEntrance/onFirstTournament/firstTournamentParticipants \"14\"", screen);
+                Assert.Contains(List + "CoinsTournamentEntrance/onSecondTournament/secondTournamentEnterFree \"Entry fee: 5000 Coins\"", screen);
+                Assert.Contains(List + "CoinsTournamentEntrance/onThirdTask/thirdTaskText \"Progress: 3/3\"", screen);
+
+                // An unfinished tier mission opens its detail with the tier's fee.
+                screen = run.Run("click onFirstTask", "wait 1", "show");
+                Assert.Contains("TournamentMissionPage(Clone)/content/CanNotCollectContent/promptText \"Play 3 matches with an entry fee of 1000 to win 300 Coins.\"", screen);
+                screen = run.Run("click onClose", "wait 1", "click onFirstTournament", "wait 2", "show");
+                Assert.DoesNotContain("TournamentMissionPage", screen);
+                Assert.Contains("<- ws GetTournamentMembersRequest {\"UserID\":1001,\"MatchID\":501,\"TournamentDefinitionID\":801", run.ServerLog.ToString());
+                Assert.Contains(List + "TournamentList/" + Card + "onEntry/entryFee \"Entry fee: 1,000\"", screen);
+                Assert.Contains(List + "TournamentList/" + Card + "members/membersCount \"14\"", screen);
+                Assert.Contains(List + "TournamentList/" + Card + "notFinishedContainer/CoinsPoolContent/coinsPoolValue \"9,000\"", screen);
+                Assert.Contains(List + "TournamentList/" + Card + "matchTime \"Starts in 1 h\"", screen);
+                Assert.Contains(List + "TournamentList/onTask/currentTaskText \"Progress: 1/3\"", screen);
+
+                screen = run.Run("click onCoinsHelp", "wait 1", "show");
+                Assert.Contains("HelpPage(Clone)/RawBackground/helpText \"Entry: 900 coins.", screen);
+                // Back returns to the tiers; a finished mission is claimed.
+                screen = run.Run("click onClose", "wait 1", "click onBack", "wait 1", "click onThirdTask", "wait 1", "show");
+                Assert.Contains("<- http /api/achievement/mission/claim ClaimMissionRequest {\"UserID\":1001,\"MissionID\":63", run.ServerLog.ToString());
+            }
+        }
+
+        [Fact]
+        public void GiftPopupOpensTheGiftCardsAndMyTournaments()
+        {
+            using (GameRun run = Start("tournaments-gift.json"))
+            {
+                string screen = run.Run("show");
+                Assert.Contains("TournamentActivity(Clone)/ActivityContainer/tournamentContent/countDown \"Ends in 49:59:", screen);
+                screen = run.Run("click onTournamentMatch", "wait 3", "show");
+                Assert.Contains("<- ws GetTournamentsRequest {\"UserID\":1001,\"Language\":2,\"Type\":1", run.ServerLog.ToString());
+                Assert.Contains("<- ws GetTournamentParticipantsByTypeRequest {\"UserID\":1001,\"Rewardable\":\"1\"}", run.ServerLog.ToString());
+                Assert.DoesNotContain("TournamentActivity", screen);
+                // The first gift visit shows how to play; gift cards show the ticket count and the prize.
+                Assert.Contains("PlayDescriptionPage(Clone)/ClaimDetail/onConfirm [button]", screen);
+                Assert.Contains(List + "TournamentList/" + Card + "onEntry/entryFee \"Entry fee: 2\"", screen);
+                Assert.Contains(List + "TournamentList/" + Card + "notFinishedContainer/GiftPoolContent/giftValueTxt \"Headphones\"", screen);
+                Assert.Contains(List + "TournamentList/" + Card + "poolDesc \"Prize\"", screen);
+                Assert.Contains(List + "TournamentList/onTask/currentTaskText \"Progress: 1/2\"", screen);
+                Assert.DoesNotContain("CoinsPoolContent", screen);
+
+                screen = run.Run("click onConfirm", "wait 1", "click onMyTournament", "wait 3", "show");
+                Assert.Contains("<- ws GetJoinedTournamentsRequest {\"UserID\":1001,\"Language\":2,\"RequestType\":1}", run.ServerLog.ToString());
+                Assert.Contains("MyJoinedTournamentPage(Clone)/BarParent/onFirstBar/firstBarText \"6/1/2030\"", screen);
+                Assert.Contains("MyJoinedTournamentPage(Clone)/BarParent/onSecondBar/secondBarText \"5/30/2030\"", screen);
+                Assert.Contains("MyJoinedTournamentPage(Clone)/" + Card + "notFinishedContainer/GiftPoolContent/giftValueTxt \"Gift card 50\"", screen);
+                Assert.Contains("MyJoinedTournamentPage(Clone)/" + Card + "onEntry/entryText \"Play\"", screen);
+                screen = run.Run("click onBack", "wait 1", "show");
+                Assert.DoesNotContain("MyJoinedTournamentPage", screen);
+                Assert.Contains(List + "giftHelp/onGiftHelp [button]", screen);
+            }
+        }
+
+        [Fact]
+        public void MyCoinTournamentsKeepOnlyTheChosenTier()
+        {
+            using (GameRun run = Start("tournaments.json"))
+            {
+                string screen = run.Run("click onTournamentMatch", "wait 2", "click onFirstTournament", "wait 2", "click onMyTournament", "wait 3", "show");
+                // Two joined bronze cups on two days; the joined silver cup belongs to the second tier.
+                Assert.Contains("MyJoinedTournamentPage(Clone)/BarParent/onSecondBar/secondBarText \"5/31/2030\"", screen);
+                Assert.DoesNotContain("onThirdBar", screen);
+                Assert.DoesNotContain("Entry fee: 5,000", screen);
+                Assert.Equal(2, screen.Split("onEntry/entryFee \"Entry fee: 1,000\"").Length - 1);
+            }
+        }
+    }
+}
