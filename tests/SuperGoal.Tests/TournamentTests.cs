@@ -7,7 +7,7 @@ namespace SuperGoal.Tests
     /// J21-J24 tournaments: from home by the saved session (as J3), the coin tiers and the gift cards, the tier
     /// missions, joining and entering, my tournaments and the tournament popup. Data: data/tournaments.json (coin
     /// tournaments, a coin popup) and data/tournaments-gift.json (gift tournaments, a gift popup); the server time is
-    /// two hours before the first match.
+    /// 23 minutes after the kick-off of both matches.
     /// </summary>
     public class TournamentTests
     {
@@ -52,7 +52,7 @@ namespace SuperGoal.Tests
                 Assert.Contains(List + "TournamentList/" + Card + "onEntry/entryFee \"Entry fee: 1,000\"", screen);
                 Assert.Contains(List + "TournamentList/" + Card + "members/membersCount \"14\"", screen);
                 Assert.Contains(List + "TournamentList/" + Card + "notFinishedContainer/CoinsPoolContent/coinsPoolValue \"9,000\"", screen);
-                Assert.Contains(List + "TournamentList/" + Card + "matchTime \"Starts in 1 h\"", screen);
+                Assert.Contains(List + "TournamentList/" + Card + "matchStatus \"In play\"", screen);
                 Assert.Contains(List + "TournamentList/onTask/currentTaskText \"Progress: 1/3\"", screen);
 
                 screen = run.Run("click onCoinsHelp", "wait 1", "show");
@@ -69,7 +69,7 @@ namespace SuperGoal.Tests
             using (GameRun run = Start("tournaments-gift.json"))
             {
                 string screen = run.Run("show");
-                Assert.Contains("TournamentActivity(Clone)/ActivityContainer/tournamentContent/countDown \"Ends in 49:59:", screen);
+                Assert.Contains("TournamentActivity(Clone)/ActivityContainer/tournamentContent/countDown \"Ends in 47:36:", screen);
                 screen = run.Run("click onTournamentMatch", "wait 3", "show");
                 Assert.Contains("<- ws GetTournamentsRequest {\"UserID\":1001,\"Language\":2,\"Type\":1", run.ServerLog.ToString());
                 Assert.Contains("<- ws GetTournamentParticipantsByTypeRequest {\"UserID\":1001,\"Rewardable\":\"1\"}", run.ServerLog.ToString());
@@ -105,6 +105,100 @@ namespace SuperGoal.Tests
                 Assert.DoesNotContain("onThirdBar", screen);
                 Assert.DoesNotContain("Entry fee: 5,000", screen);
                 Assert.Equal(2, screen.Split("onEntry/entryFee \"Entry fee: 1,000\"").Length - 1);
+            }
+        }
+        const string SignUp = "SignUpTournamentPage(Clone)/allContainer/";
+        const string Match = "ui_changePage/MatchPage(Clone)/";
+
+        [Fact]
+        public void CoinJoinShowsThePrizesThenOpensTheMatchWithItsChips()
+        {
+            using (GameRun run = Start("tournaments.json"))
+            {
+                string screen = run.Run("click onClose", "wait 1", "click OnCoinTournaments", "wait 2", "click onFirstTournament", "wait 2",
+                    "click onEntry", "wait 2", "show");
+                Assert.Contains("<- ws GetTournamentRewardRequest {\"UserID\":1001,\"MatchID\":501,\"TournamentDefinitionID\":801", run.ServerLog.ToString());
+                // The prizes sorted by rank, coin values; a fourth prize shows "more".
+                Assert.Contains(SignUp + "SignUpContainer/FirstPrize/FirstPrizeValue \"5000\"", screen);
+                Assert.Contains(SignUp + "SignUpContainer/ThirdPrize/ThirdPrizeValue \"1000\"", screen);
+                Assert.Contains(SignUp + "SignUpContainer/RewardHint \"The top 4 players win prizes\"", screen);
+                Assert.Contains(SignUp + "SignUpContainer/onRules/RuleBtnText \"How to play\"", screen);
+                screen = run.Run("click onMore", "wait 1", "show");
+                Assert.Contains("PrizeViewContainer/PrizeBar(Clone)/coin/coinCount \"2500\"", screen);
+                Assert.Contains("PrizeViewContainer/PrizeBar(Clone)/otherRanking/rank \"4\"", screen);
+                Assert.Contains("PrizeViewContainer/PrizeBar(Clone)/coin/coinCount \"500\"", screen);
+
+                screen = run.Run("click OutBound/onClose", "wait 1", "click onConfirm", "wait 1", "show");
+                Assert.Contains("<- ws JoinTournamentRequest {\"UserID\":1001,\"TournamentDefinitionID\":801,\"MatchID\":501,\"RewardTournamentTicketID\":0,\"JoinType\":0", run.ServerLog.ToString());
+                Assert.True(run.Received("ws GetGameRunnerRequest"));
+                Assert.DoesNotContain("SignUpTournamentPage", screen);
+                Assert.Contains(Match + "MatchTypeText1 \"Bronze Tournament\"", screen);
+                Assert.Contains(Match + "MatchLivePageContainer/MatchLivePageContent(Clone)/MatchPageRoot/HomeTeamName \"Northbridge FC\"", screen);
+                Assert.Contains("TournamentChipsAnimation(Clone)/chipsTxt \"You have 10,000 chips\"", screen);
+                screen = run.Run("wait 3", "show");
+                Assert.DoesNotContain("TournamentChipsAnimation", screen);
+            }
+        }
+
+        [Fact]
+        public void TooFewCoinsOpenTheTopUpAndAJoinedCardEntersItsMatch()
+        {
+            using (GameRun run = Start("tournaments.json"))
+            {
+                // The gold cup costs 20,000 coins; the user has 12,500.
+                string screen = run.Run("click onClose", "wait 1", "click OnCoinTournaments", "wait 2", "click onThirdTournament", "wait 2",
+                    "click onEntry", "wait 2", "click onConfirm", "wait 2", "show");
+                Assert.False(run.Received("ws JoinTournamentRequest"));
+                Assert.Contains("BuyCoinPage(Clone)/BG1/buyCoinPrompt \"You don't have enough coins.\"", screen);
+
+                screen = run.Run("click BG1/onClose", "wait 1", "click SignUpContainer/onClose", "wait 1", "click onBack", "wait 1",
+                    "click onSecondTournament", "wait 2", "show");
+                Assert.Contains(List + "TournamentList/" + Card + "onEntry/entryText \"Play\"", screen);
+                screen = run.Run("click onEntry", "wait 2", "show");
+                Assert.Contains("<- ws GetTournamentAccountRequest {\"UserID\":1001,\"TournamentID\":9003,\"MatchID\":501}", run.ServerLog.ToString());
+                Assert.Contains(Match + "MatchTypeText1 \"Silver Tournament\"", screen);
+                Assert.DoesNotContain("TournamentChipsAnimation", screen);
+            }
+        }
+
+        [Fact]
+        public void GiftJoinTakesTicketsOrOffersToBuyThem()
+        {
+            using (GameRun run = Start("tournaments-gift.json"))
+            {
+                // The second gift cup takes 2 tickets; the user has 1.
+                string screen = run.Run("click onTournamentMatch", "wait 3", "click onConfirm", "wait 1", "drag TournamentContentParent -600 0", "wait 2",
+                    "click onEntry", "wait 2", "show");
+                Assert.Contains("<- ws GetTournamentRewardRequest {\"UserID\":1001,\"MatchID\":501,\"TournamentDefinitionID\":812", run.ServerLog.ToString());
+                Assert.Contains(SignUp + "SignUpContainer/onRules/RuleBtnText \"Prize details\"", screen);
+                Assert.Contains(SignUp + "SignUpContainer/FirstPrize/FirstPrizeValue \"1\"", screen);
+                screen = run.Run("click onConfirm", "wait 2", "show");
+                Assert.Contains("<- http /api/prop/ticket/activity/templates GetTicketTemplateForActivityRequest {\"ClientID\":1001,\"Language\":2,\"NeedTicketNum\":1.0}", run.ServerLog.ToString());
+                Assert.Contains("BuyTicketPage(Clone)/BG1/buyTicketPrompt \"You need 1 ticket(s) to join this tournament.\"", screen);
+                Assert.Contains("BuyTicketPage(Clone)/BG1/ContentContainer/BuyItem(Clone)/itemButton/price \"4500\"", screen);
+                Assert.False(run.Received("ws JoinTournamentRequest"));
+
+                run.Server.Push("TicketsChangedMessage", "{ \"UserID\": 1001, \"Tickets\": [ { \"TicketID\": 71, \"UserID\": 1001, \"TicketType\": \"TournamentTicket\", \"TicketNum\": 2 } ] }");
+                screen = run.Run("click BG1/onClose", "wait 1", "click onConfirm", "wait 2", "show");
+                Assert.Contains("<- ws JoinTournamentRequest {\"UserID\":1001,\"TournamentDefinitionID\":812,\"MatchID\":501", run.ServerLog.ToString());
+                Assert.Contains(Match + "MatchLivePageContainer/MatchLivePageContent(Clone)/MatchPageRoot/HomeTeamName \"Northbridge FC\"", screen);
+                Assert.Contains("TournamentChipsAnimation(Clone)/chipsTxt \"You have 10,000 chips\"", screen);
+            }
+        }
+
+        [Fact]
+        public void ARefusedJoinShowsTheServersReasonOnTheSignUpPage()
+        {
+            using (GameRun run = Start("tournaments-joinfailed.json"))
+            {
+                string screen = run.Run("click onClose", "wait 1", "click OnCoinTournaments", "wait 2", "click onFirstTournament", "wait 2",
+                    "click onEntry", "wait 2", "click onConfirm", "wait 2", "show");
+                Assert.True(run.Received("ws JoinTournamentRequest"));
+                Assert.False(run.Received("ws GetGameRunnerRequest"));
+                Assert.Contains(SignUp + "FailedContainer/FailedContent/FailedTxt \"", screen);
+                screen = run.Run("click onConfirmFailedMessage", "wait 1", "show");
+                Assert.DoesNotContain("FailedTxt", screen);
+                Assert.Contains(SignUp + "SignUpContainer/onConfirm [button]", screen);
             }
         }
     }
