@@ -201,5 +201,85 @@ namespace SuperGoal.Tests
                 Assert.Contains(SignUp + "SignUpContainer/onConfirm [button]", screen);
             }
         }
+        const string Ranking = "TournamentRankingPage(Clone)/RankingContainer/";
+        const string Result = "ui_changePage/MatchPage(Clone)/BottomHalfContainer/TournamentResult(Clone)/";
+
+        // The ranking of the bronze cup once settled (the data file answers it in play).
+        const string SettledCoinRanking = "{\"TournamentRanking\":{\"UserID\":1001,\"MatchID\":501,\"TournamentID\":9001,\"State\":\"Tournament_Settled\",\"TournamentRewardable\":false,\"Rankings\":[{\"RankingType\":\"PnL\",\"UserID\":1002,\"User\":{\"UserID\":1002,\"NickName\":\"Maya\",\"AvatarID\":\"1\",\"Country\":\"GB\"},\"TotalValue\":3000,\"Ranking\":1,\"Balance\":8600,\"MatchID\":501,\"TournamentID\":9001},{\"RankingType\":\"PnL\",\"UserID\":1001,\"User\":{\"UserID\":1001,\"NickName\":\"Ann\",\"AvatarID\":\"2\",\"Country\":\"GB\"},\"TotalValue\":1500,\"Ranking\":2,\"Balance\":8200,\"MatchID\":501,\"TournamentID\":9001},{\"RankingType\":\"PnL\",\"UserID\":1003,\"User\":{\"UserID\":1003,\"NickName\":\"Theo\",\"AvatarID\":\"3\",\"Country\":\"DE\"},\"TotalValue\":800,\"Ranking\":3,\"Balance\":7100,\"MatchID\":501,\"TournamentID\":9001},{\"RankingType\":\"PnL\",\"UserID\":1004,\"User\":{\"UserID\":1004,\"NickName\":\"Lena\",\"AvatarID\":\"4\",\"Country\":\"FR\"},\"TotalValue\":0,\"Ranking\":4,\"Balance\":5200,\"MatchID\":501,\"TournamentID\":9001}],\"SelfRanking\":{\"RankingType\":\"PnL\",\"UserID\":1001,\"User\":{\"UserID\":1001,\"NickName\":\"Ann\",\"AvatarID\":\"2\",\"Country\":\"GB\"},\"TotalValue\":1500,\"Ranking\":2,\"Balance\":8200,\"MatchID\":501,\"TournamentID\":9001}}}";
+
+        static void FullTime(GameRun run)
+        {
+            run.Server.Push("MatchProfileChangedNotification", "{ \"MatchID\": 501, \"MatchProfile\": { \"MatchID\": 501, \"HomeTeamName\": \"Northbridge FC\", " +
+                "\"AwayTeamName\": \"Eastport United\", \"State\": \"EventState_Finished\", \"Stage\": \"EventStage_RegularTimeSecondHalf\", " +
+                "\"HomeTeamScore\": \"2\", \"AwayTeamScore\": \"1\" } }");
+        }
+
+        [Fact]
+        public void TheRankingShowsRowsAndOwnPlaceAndTheResultFollowsTheSettlement()
+        {
+            using (GameRun run = Start("tournaments.json"))
+            {
+                run.Run("click onClose", "wait 1", "click OnCoinTournaments", "wait 2", "click onFirstTournament", "wait 2",
+                    "click onEntry", "wait 2", "click onConfirm", "wait 5");
+                string screen = run.Run("click OnRanking", "wait 2", "show");
+                Assert.Contains("<- ws GetTournamentRankingRequest {\"UserID\":1001,\"MatchID\":501,\"TournamentID\":9001", run.ServerLog.ToString());
+                Assert.Contains(Ranking + "MatchStatusText \"In play...\"", screen);
+                Assert.Contains(Ranking + "PrizePool/PrizePoolAmount \"Prize pool 12600\"", screen);
+                Assert.Contains("TournamentRankBar(Clone)/nickName \"Maya\"", screen);
+                Assert.Contains("TournamentRankBar(Clone)/bonus \"3000\"", screen);
+                Assert.Contains("TournamentRankBar(Clone)/rankNum/rankValue \"4\"", screen);
+                Assert.Contains(Ranking + "SelfRanking/SelfNickName \"Ann\"", screen);
+                Assert.Contains(Ranking + "SelfRanking/SelfBalanceCount \"8200\"", screen);
+                Assert.Contains(Ranking + "SelfRanking/SelfBonusValue \"1500\"", screen);
+
+                // At full time the result waits for the settlement, then shows the podium and the own result.
+                screen = run.Run("click RankingContainer/onClose", "wait 1", "show");
+                Assert.DoesNotContain("TournamentRankingPage", screen);
+                FullTime(run);
+                screen = run.Run("wait 2", "show");
+                Assert.Contains(Result + "SettingObj/SettlingTxt \"", screen);
+                Assert.DoesNotContain("RankingItems", screen);
+                run.Server.Push("GetTournamentRankingResponse", SettledCoinRanking);
+                screen = run.Run("wait 1", "show");
+                Assert.DoesNotContain("SettlingTxt", screen);
+                Assert.Contains(Result + "RankingItems/RankingFirst/NickNameFirst \"Maya\"", screen);
+                Assert.Contains(Result + "RankingItems/RankingFirst/CoinInfoObjFirst/CoinValueFirst \"3000\"", screen);
+                Assert.Contains(Result + "RankingItems/RankingThird/NickNameThird \"Theo\"", screen);
+                Assert.Contains(Result + "SelfRank/NickNameSelf \"Ann\"", screen);
+                Assert.Contains(Result + "SelfRank/CoinSelf/CoinValueSelf \"1500\"", screen);
+            }
+        }
+        const string SettledGiftRanking = "{\"TournamentRanking\":{\"UserID\":1001,\"MatchID\":501,\"TournamentID\":9011,\"State\":\"Tournament_Settled\",\"TournamentRewardable\":true,\"Rankings\":[{\"RankingType\":\"PnL\",\"UserID\":1002,\"User\":{\"UserID\":1002,\"NickName\":\"Maya\",\"AvatarID\":\"1\",\"Country\":\"GB\"},\"TotalValue\":0,\"Ranking\":1,\"Balance\":8600,\"MatchID\":501,\"TournamentID\":9011,\"GiftItem\":\"Gift card 50\",\"RewardIconID\":\"7\",\"RewardAmount\":\"1\",\"RewardType\":\"1\"},{\"RankingType\":\"PnL\",\"UserID\":1001,\"User\":{\"UserID\":1001,\"NickName\":\"Ann\",\"AvatarID\":\"2\",\"Country\":\"GB\"},\"TotalValue\":0,\"Ranking\":2,\"Balance\":8200,\"MatchID\":501,\"TournamentID\":9011,\"GiftItem\":\"Gift card 20\",\"RewardIconID\":\"7\",\"RewardAmount\":\"1\",\"RewardType\":\"1\"},{\"RankingType\":\"PnL\",\"UserID\":1003,\"User\":{\"UserID\":1003,\"NickName\":\"Theo\",\"AvatarID\":\"3\",\"Country\":\"DE\"},\"TotalValue\":0,\"Ranking\":3,\"Balance\":7100,\"MatchID\":501,\"TournamentID\":9011,\"GiftItem\":\"Gift card 10\",\"RewardIconID\":\"7\",\"RewardAmount\":\"1\",\"RewardType\":\"1\"},{\"RankingType\":\"PnL\",\"UserID\":1004,\"User\":{\"UserID\":1004,\"NickName\":\"Lena\",\"AvatarID\":\"4\",\"Country\":\"FR\"},\"TotalValue\":0,\"Ranking\":4,\"Balance\":5200,\"MatchID\":501,\"TournamentID\":9011}],\"SelfRanking\":{\"RankingType\":\"PnL\",\"UserID\":1001,\"User\":{\"UserID\":1001,\"NickName\":\"Ann\",\"AvatarID\":\"2\",\"Country\":\"GB\"},\"TotalValue\":0,\"Ranking\":2,\"Balance\":8200,\"MatchID\":501,\"TournamentID\":9011,\"GiftItem\":\"Gift card 20\",\"RewardIconID\":\"7\",\"RewardAmount\":\"1\",\"RewardType\":\"1\"}}}";
+
+        [Fact]
+        public void AGiftTournamentRanksByPrizeAndItsResultLeadsToTheBag()
+        {
+            using (GameRun run = Start("tournaments-gift.json"))
+            {
+                run.Server.Push("TicketsChangedMessage", "{ \"UserID\": 1001, \"Tickets\": [ { \"TicketID\": 71, \"UserID\": 1001, \"TicketType\": \"TournamentTicket\", \"TicketNum\": 2 } ] }");
+                run.Run("click onTournamentMatch", "wait 3", "click onConfirm", "wait 1", "drag TournamentContentParent -600 0", "wait 2",
+                    "click onEntry", "wait 2", "click onConfirm", "wait 5");
+                Assert.True(run.Received("ws JoinTournamentRequest"));
+                string screen = run.Run("click OnRanking", "wait 2", "show");
+                Assert.Contains(Ranking + "BonusOrPrize \"Prize\"", screen);
+                Assert.DoesNotContain("PrizePoolAmount", screen);
+                Assert.Contains("TournamentRankBar(Clone)/prize/value \"x1\"", screen);
+                Assert.DoesNotContain("TournamentRankBar(Clone)/bonus", screen);
+                Assert.Contains(Ranking + "SelfRanking/SelfPrize/SelfPrizeValue \"x1\"", screen);
+
+                run.Run("click RankingContainer/onClose", "wait 1");
+                FullTime(run);
+                run.Run("wait 2");
+                run.Server.Push("GetTournamentRankingResponse", SettledGiftRanking);
+                screen = run.Run("wait 2", "show");
+                Assert.Contains(Result + "RankingItems/RankingSecond/NickNameSecond \"Ann\"", screen);
+                Assert.Contains(Result + "RankingItems/RankingSecond/GiftInfoObjSecond/GiftValueSecond \"x1\"", screen);
+                Assert.DoesNotContain("CoinValueFirst", screen);
+                Assert.Contains(Result + "OnCollect [button]", screen);
+                screen = run.Run("click OnCollect", "wait 2", "show");
+                Assert.True(run.Received("http /api/prop/pack/exchangeconfig"));
+                Assert.Contains("BagPage(Clone)", screen);
+            }
+        }
     }
 }
