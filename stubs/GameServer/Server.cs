@@ -4,6 +4,7 @@
 //   "http":    { PATH: [ { "type": MESSAGE, "body": {...} } ] }   a POST to PATH gets the first listed message's bytes
 //              (an entry with "when": { FIELD: value } answers only a request whose fields hold those values)
 //   "ws":      { REQUEST_TYPE: [ { "type": MESSAGE, "body": {...} }, ... ] }   each listed message is sent back in order
+//              (here too an entry with "when" is sent only for a request whose fields hold those values)
 //   "connect": [ { "type": MESSAGE, "body": {...} } ]               sent when a client connects
 //   "files":   { PATH: "text" }                                     a GET to PATH gets that text
 // A body is JSON of the protocol class; a string "$request.A.B" takes that field of the received request, and "$now"
@@ -217,7 +218,7 @@ namespace GameServer
                     Print("(no answer)");
                     continue;
                 }
-                foreach (JObject entry in entries.OfType<JObject>())
+                foreach (JObject entry in entries.OfType<JObject>().Where(e => Matches(e["when"] as JObject, request)))
                 {
                     await Send(socket, entry, request, envelope.MessageID);
                 }

@@ -231,6 +231,10 @@ namespace SuperGoal.Tests
                 Assert.Contains(Ranking + "SelfRanking/SelfNickName \"Ann\"", screen);
                 Assert.Contains(Ranking + "SelfRanking/SelfBalanceCount \"8200\"", screen);
                 Assert.Contains(Ranking + "SelfRanking/SelfBonusValue \"1500\"", screen);
+                // A later refresh of the open page keeps its rows (the list is copied, not emptied before the push).
+                run.Server.Push("GetTournamentRankingResponse", SettledCoinRanking.Replace("Tournament_Settled", "Tournament_Valid"));
+                screen = run.Run("wait 2", "show");
+                Assert.Contains("TournamentRankBar(Clone)/nickName \"Lena\"", screen);
 
                 // At full time the result waits for the settlement, then shows the podium and the own result.
                 screen = run.Run("click RankingContainer/onClose", "wait 1", "show");
