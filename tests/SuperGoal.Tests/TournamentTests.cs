@@ -187,7 +187,7 @@ namespace SuperGoal.Tests
         }
 
         [Fact]
-        public void ARefusedJoinShowsTheServersReasonOnTheSignUpPage()
+        public void ARefusedJoinShowsTheServersReasonOrAsksAGuestToLinkAnAccount()
         {
             using (GameRun run = Start("tournaments-joinfailed.json"))
             {
@@ -195,10 +195,16 @@ namespace SuperGoal.Tests
                     "click onEntry", "wait 2", "click onConfirm", "wait 2", "show");
                 Assert.True(run.Received("ws JoinTournamentRequest"));
                 Assert.False(run.Received("ws GetGameRunnerRequest"));
-                Assert.Contains(SignUp + "FailedContainer/FailedContent/FailedTxt \"", screen);
+                Assert.Contains(SignUp + "FailedContainer/FailedContent/FailedTxt \"This tournament is full.\"", screen);
                 screen = run.Run("click onConfirmFailedMessage", "wait 1", "show");
                 Assert.DoesNotContain("FailedTxt", screen);
                 Assert.Contains(SignUp + "SignUpContainer/onConfirm [button]", screen);
+
+                // A guest is asked to link an account.
+                screen = run.Run("click SignUpContainer/onClose", "wait 1", "click onBack", "wait 1", "click onThirdTournament", "wait 2",
+                    "click onEntry", "wait 2", "click onConfirm", "wait 2", "show");
+                Assert.Contains("<- ws JoinTournamentRequest {\"UserID\":1001,\"TournamentDefinitionID\":803", run.ServerLog.ToString());
+                Assert.Contains("BindAccountPage(Clone)/BindContent/promptTxt-1 \"Link your account to join tournaments.\"", screen);
             }
         }
         const string Ranking = "TournamentRankingPage(Clone)/RankingContainer/";
