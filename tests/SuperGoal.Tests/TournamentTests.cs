@@ -58,8 +58,11 @@ namespace SuperGoal.Tests
                 screen = run.Run("click onCoinsHelp", "wait 1", "show");
                 Assert.Contains("HelpPage(Clone)/RawBackground/helpText \"Entry: 900 coins.", screen);
                 // Back returns to the tiers; a finished mission is claimed.
-                screen = run.Run("click onClose", "wait 1", "click onBack", "wait 1", "click onThirdTask", "wait 1", "show");
+                run.Run("click onClose", "wait 1", "click onBack", "wait 1", "click onThirdTask");
+                Assert.True(run.WaitFor("http /api/achievement/mission/claim"));
+                screen = run.Run("wait 2", "show");
                 Assert.Contains("<- http /api/achievement/mission/claim ClaimMissionRequest {\"UserID\":1001,\"MissionID\":63", run.ServerLog.ToString());
+                Assert.True(screen.Contains("MultiplePrizeConfirmPage(Clone)/RewardContainer/PrizeContainer/PrizeItemContent(Clone)/PrizeAmount \"3,000\""), screen);
             }
         }
 
