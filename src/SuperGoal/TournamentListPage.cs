@@ -688,7 +688,7 @@ namespace SuperGoal
 
             if (MgrSingleton<MatchPageManager>.instance.MatchType == MatchType.CoinsTournamet)
             {
-                for (var i = 0; i < Singleton<MissionsManager>.instance.TournamentMissions.Count; i++)
+                for (var i = 0; i < taskProgressText.Count; i++)
                 {
                     // Mission keys 3, 4 and 5 belong to the three coin tiers, so row i shows key i
                     // + 3; for example row 0 shows key 3. Progress 3 of 5 gives a fill of 0.6.
