@@ -21,10 +21,7 @@ namespace SuperGoal.Tests
             // run in this test process are cleared.
             typeof(BagPage).GetField("curProp", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(BagPage).GetField("isInBagPage", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            string folder = GameRun.NewDataFolder();
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
-                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\" }");
+            string folder = GameRun.SeededDataFolder();
             GameRun run = new GameRun(dataFile, folder);
             Assert.True(run.WaitFor("ws GetUserWonRequest", 20));
             // The home popups (daily reward, then the win) close first; the home screen settles (as in HomeButtonsTests).

@@ -35,6 +35,19 @@ namespace SuperGoal.Tests
             return Path.Combine(Path.GetTempPath(), "supergoal-test-" + Guid.NewGuid().ToString("N"));
         }
 
+        /// <summary>
+        /// A new data folder holding user 1001's saved session as the program saves it after a login (PlayerPrefs UserID,
+        /// AccessToken, RefreshToken in playerprefs.json), plus further PlayerPrefs given as JSON members (", \"key\": 1").
+        /// </summary>
+        public static string SeededDataFolder(string extraPrefs = "")
+        {
+            string folder = NewDataFolder();
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
+                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\"" + extraPrefs + " }");
+            return folder;
+        }
+
         /// <summary>Runs the typed commands and returns what they printed.</summary>
         public string Run(params string[] lines)
         {

@@ -19,10 +19,7 @@ namespace SuperGoal.Tests
 
         static GameRun StartAtHome(string dataFile)
         {
-            string folder = GameRun.NewDataFolder();
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
-                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\" }");
+            string folder = GameRun.SeededDataFolder();
             GameRun run = new GameRun(dataFile, folder);
             Assert.True(run.WaitFor("ws GetUserWonRequest", 20));
             run.Run("wait 3");

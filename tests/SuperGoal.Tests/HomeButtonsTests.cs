@@ -37,10 +37,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void EveryHomeAndHeaderButtonOpensItsPage()
         {
-            string folder = GameRun.NewDataFolder();
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
-                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\" }");
+            string folder = GameRun.SeededDataFolder();
             using (GameRun run = new GameRun("homebuttons.json", folder))
             {
                 Assert.True(run.WaitFor("ws GetUserWonRequest", 20));

@@ -10,19 +10,10 @@ namespace SuperGoal.Tests
     /// </summary>
     public class HomeTests
     {
-        static string SeededDataFolder()
-        {
-            string folder = GameRun.NewDataFolder();
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
-                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\" }");
-            return folder;
-        }
-
         [Fact]
         public void SecondStartVerifiesTheSavedTokenAndShowsHomeWithoutTheLoginPage()
         {
-            string folder = SeededDataFolder();
+            string folder = GameRun.SeededDataFolder();
             using (GameRun run = new GameRun("home.json", folder))
             {
                 Assert.True(run.WaitFor("ws VerifyUserAccessTokenRequest"));
@@ -46,7 +37,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void DataLoadingFillsTheHeaderAndTheHeaderFollowsAccountsChangedMessage()
         {
-            using (GameRun run = new GameRun("home.json", SeededDataFolder()))
+            using (GameRun run = new GameRun("home.json", GameRun.SeededDataFolder()))
             {
                 Assert.True(run.WaitFor("ws GetMarqueesRequest"));
                 foreach (string request in new[] { "ws ChangeLanguageRequest", "ws GetAccountRequest", "ws GetAchievementRequest",
@@ -74,7 +65,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void HomePopupQueueShowsTheDailyRewardThenTheWin()
         {
-            using (GameRun run = new GameRun("home.json", SeededDataFolder()))
+            using (GameRun run = new GameRun("home.json", GameRun.SeededDataFolder()))
             {
                 Assert.True(run.WaitFor("ws GetUserWonRequest"));
                 string screen = run.Run("wait 3", "show");

@@ -10,22 +10,13 @@ namespace SuperGoal.Tests
     /// </summary>
     public class InboxTests
     {
-        static string SeededDataFolder()
-        {
-            string folder = GameRun.NewDataFolder();
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
-                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\" }");
-            return folder;
-        }
-
         const string Row = "InboxPage(Clone)/Container/InboxScrollView/InboxContainer/LetterBar(Clone)";
         const string Letter = "InboxItemDetailedPage(Clone)/";
 
         [Fact]
         public void InboxClaimsALetterRewardAndGoesFromALetterToTheMatchList()
         {
-            using (GameRun run = new GameRun("inbox.json", SeededDataFolder()))
+            using (GameRun run = new GameRun("inbox.json", GameRun.SeededDataFolder()))
             {
                 Assert.True(run.WaitFor("http /api/news/letter/list GetLettersRequest"));
                 string screen = run.Run("wait 4", "click OnInbox", "wait 1", "show");
@@ -68,7 +59,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void AnEmptyInboxHasNoUnreadTagUntilANewLetterArrives()
         {
-            using (GameRun run = new GameRun("inbox-empty.json", SeededDataFolder()))
+            using (GameRun run = new GameRun("inbox-empty.json", GameRun.SeededDataFolder()))
             {
                 Assert.True(run.WaitFor("http /api/news/letter/list GetLettersRequest"));
                 run.Run("wait 4");
@@ -86,7 +77,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void AFailedClaimShowsTheErrorClosesTheLetterAndKeepsTheBalance()
         {
-            using (GameRun run = new GameRun("inbox-claimfailed.json", SeededDataFolder()))
+            using (GameRun run = new GameRun("inbox-claimfailed.json", GameRun.SeededDataFolder()))
             {
                 Assert.True(run.WaitFor("http /api/news/letter/list GetLettersRequest"));
                 run.Run("wait 4", "click OnInbox", "wait 1", "click LetterBar(Clone)", "wait 1", "click onCollect");

@@ -14,10 +14,7 @@ namespace SuperGoal.Tests
 
         static GameRun Start()
         {
-            string folder = GameRun.NewDataFolder();
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
-                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\" }");
+            string folder = GameRun.SeededDataFolder();
             GameRun run = new GameRun("promotions.json", folder);
             Assert.True(run.WaitFor("ws GetUserWonRequest", 20));
             return run;

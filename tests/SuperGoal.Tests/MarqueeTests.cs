@@ -15,10 +15,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void HeaderScrollsTheMarqueesAndAnInstantMarqueeAfterTheServerAnnouncesIt()
         {
-            string folder = GameRun.NewDataFolder();
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
-                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\" }");
+            string folder = GameRun.SeededDataFolder();
             using (GameRun run = new GameRun("inbox-marquee.json", folder))
             {
                 Assert.True(run.WaitFor("ws GetMarqueesRequest"));

@@ -14,10 +14,7 @@ namespace SuperGoal.Tests
 
         static GameRun StartOnSoloList()
         {
-            string folder = GameRun.NewDataFolder();
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
-                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\" }");
+            string folder = GameRun.SeededDataFolder();
             GameRun run = new GameRun("matches.json", folder);
             Assert.True(run.WaitFor("ws GetUserWonRequest", 20));
             run.Run("wait 3", "click OnSolo");

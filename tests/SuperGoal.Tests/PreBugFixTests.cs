@@ -22,10 +22,7 @@ namespace SuperGoal.Tests
             };
             string dataFile = Path.Combine(Path.GetTempPath(), "supergoal-prebugfix-" + Guid.NewGuid().ToString("N") + ".json");
             File.WriteAllText(dataFile, world.ToString());
-            string folder = GameRun.NewDataFolder();
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
-                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\" }");
+            string folder = GameRun.SeededDataFolder();
             try
             {
                 using (GameRun run = new GameRun(dataFile, folder))

@@ -14,7 +14,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void TheProfileShowsLevelBalancesAndTheExperienceRules()
         {
-            using (GameRun run = new GameRun("settings.json", SettingsTests.SeededDataFolder(", \"1001_CurrentUserLevel\": 5")))
+            using (GameRun run = new GameRun("settings.json", GameRun.SeededDataFolder(", \"1001_CurrentUserLevel\": 5")))
             {
                 SettingsTests.ToHome(run);
                 run.Run("click OnAvatar");
@@ -50,7 +50,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void ALevelChangeShowsTheLevelUpPageOnce()
         {
-            string folder = SettingsTests.SeededDataFolder(", \"1001_CurrentUserLevel\": 4");
+            string folder = GameRun.SeededDataFolder(", \"1001_CurrentUserLevel\": 4");
             using (GameRun run = new GameRun("settings.json", folder))
             {
                 SettingsTests.ToHome(run);

@@ -16,10 +16,7 @@ namespace SuperGoal.Tests
 
         static GameRun Start()
         {
-            string folder = GameRun.NewDataFolder();
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
-                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\" }");
+            string folder = GameRun.SeededDataFolder();
             GameRun run = new GameRun("ranking.json", folder);
             Assert.True(run.WaitFor("http /api/board/rank/bonus/notification"));
             return run;

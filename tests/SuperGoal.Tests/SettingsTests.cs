@@ -12,15 +12,6 @@ namespace SuperGoal.Tests
     {
         const string Settings = "ui_pushPage/SettingPage(Clone)/Pulice resources-1/";
 
-        internal static string SeededDataFolder(string extraPrefs = "")
-        {
-            string folder = GameRun.NewDataFolder();
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
-                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\"" + extraPrefs + " }");
-            return folder;
-        }
-
         /// <summary>Home, after the popup queue's daily reward and win have been closed.</summary>
         internal static void ToHome(GameRun run)
         {
@@ -36,7 +27,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void SettingsSwitchTheSoundChangeTheLanguageOpenTheTermsAndLogOut()
         {
-            using (GameRun run = new GameRun("settings.json", SeededDataFolder()))
+            using (GameRun run = new GameRun("settings.json", GameRun.SeededDataFolder()))
             {
                 ToHome(run);
                 string screen = run.Run("click OnSetting", "wait 1", "show");
@@ -70,7 +61,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void ForcedSignOutsLeadToTheLoginPageAndTheRegionBlockQuits()
         {
-            using (GameRun run = new GameRun("settings.json", SeededDataFolder()))
+            using (GameRun run = new GameRun("settings.json", GameRun.SeededDataFolder()))
             {
                 ToHome(run);
                 run.Server.Push("UnauthorizedMessage", "{ \"UserID\": 1001 }");
@@ -80,7 +71,7 @@ namespace SuperGoal.Tests
                 // Unlike logout, the unauthorized notice keeps the saved session.
                 Assert.Contains("token-ann", Prefs(run));
             }
-            using (GameRun run = new GameRun("settings.json", SeededDataFolder()))
+            using (GameRun run = new GameRun("settings.json", GameRun.SeededDataFolder()))
             {
                 ToHome(run);
                 run.Server.Push("LoginDeviceChangedMessage", "{ \"UserID\": 1001 }");
@@ -102,7 +93,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void ContactUsRefusesAMalformedEmailThenSendsTheMessage()
         {
-            using (GameRun run = new GameRun("settings.json", SeededDataFolder()))
+            using (GameRun run = new GameRun("settings.json", GameRun.SeededDataFolder()))
             {
                 ToHome(run);
                 string screen = run.Run("click OnSetting", "wait 1", "click onContactUs", "wait 1",

@@ -38,7 +38,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void BindingTwitterFromTheProfileShowsTheSuccessPanel()
         {
-            using (GameRun run = new GameRun("settings.json", SettingsTests.SeededDataFolder(", \"1001_CurrentUserLevel\": 5")))
+            using (GameRun run = new GameRun("settings.json", GameRun.SeededDataFolder(", \"1001_CurrentUserLevel\": 5")))
             {
                 SettingsTests.ToHome(run);
                 run.Run("click OnAvatar", "wait 2", "click onBindingTwitter");
@@ -65,7 +65,7 @@ namespace SuperGoal.Tests
             data["ws"]["LoginOAuthRequest"][0]["body"]["LoginResult"]["ErrorCode"] = "InvalidOAuthOpenId";
             string dataFile = Path.Combine(Path.Combine(AppContext.BaseDirectory, "data"), "supergoal-bindfailed-" + Guid.NewGuid().ToString("N") + ".json");
             File.WriteAllText(dataFile, data.ToString());
-            using (GameRun run = new GameRun(dataFile, SettingsTests.SeededDataFolder(", \"1001_CurrentUserLevel\": 5")))
+            using (GameRun run = new GameRun(dataFile, GameRun.SeededDataFolder(", \"1001_CurrentUserLevel\": 5")))
             {
                 SettingsTests.ToHome(run);
                 run.Run("click OnAvatar", "wait 2", "click onBindingWechat");
@@ -91,7 +91,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void SharingTheWinCardWritesTheCaptureAndSharesIt()
         {
-            using (GameRun run = new GameRun("settings.json", SettingsTests.SeededDataFolder(", \"1001_CurrentUserLevel\": 5")))
+            using (GameRun run = new GameRun("settings.json", GameRun.SeededDataFolder(", \"1001_CurrentUserLevel\": 5")))
             {
                 Assert.True(run.WaitFor("ws GetUserWonRequest", 20));
                 string screen = run.Run("wait 3", "click onClose", "wait 1", "click onShare", "wait 1", "show");

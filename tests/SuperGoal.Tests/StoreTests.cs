@@ -13,10 +13,7 @@ namespace SuperGoal.Tests
     {
         static GameRun Start(string dataFile)
         {
-            string folder = GameRun.NewDataFolder();
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
-                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\" }");
+            string folder = GameRun.SeededDataFolder();
             GameRun run = new GameRun(dataFile, folder);
             Assert.True(run.WaitFor("ws GetUserWonRequest", 20));
             // The home popups (daily reward, then the win) close first.

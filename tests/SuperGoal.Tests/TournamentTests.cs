@@ -16,11 +16,8 @@ namespace SuperGoal.Tests
 
         static GameRun Start(string dataFile)
         {
-            string folder = GameRun.NewDataFolder();
-            Directory.CreateDirectory(folder);
             // newUserWithActivity: not the first visit, so the tournament popup is queued.
-            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
-                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\", \"newUserWithActivity1001\": 1 }");
+            string folder = GameRun.SeededDataFolder(", \"newUserWithActivity1001\": 1");
             GameRun run = new GameRun(dataFile, folder);
             Assert.True(run.WaitFor("ws GetUserWonRequest", 20));
             // The home popups: the daily reward and the win close first; the tournament popup follows.

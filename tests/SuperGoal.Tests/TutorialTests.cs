@@ -17,10 +17,7 @@ namespace SuperGoal.Tests
 
         static GameRun Start(string data)
         {
-            string folder = GameRun.NewDataFolder();
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
-                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\" }");
+            string folder = GameRun.SeededDataFolder();
             GameRun run = new GameRun(data, folder);
             Assert.True(run.WaitFor("ws GetMetaDataMessageRequest", 20));
             return run;

@@ -13,15 +13,6 @@ namespace SuperGoal.Tests
     /// </summary>
     public class WheelTests
     {
-        static string SeededDataFolder(string extraPrefs = "")
-        {
-            string folder = GameRun.NewDataFolder();
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "playerprefs.json"),
-                "{ \"isFirstOpenClient\": 1, \"UserID\": \"1001\", \"AccessToken\": \"token-ann\", \"RefreshToken\": \"refresh-ann\"" + extraPrefs + " }");
-            return folder;
-        }
-
         /// <summary>Shows the screen every half second until it holds the line, at most seconds; returns the last screen.</summary>
         static string ShowUntil(GameRun run, string line, float seconds)
         {
@@ -36,7 +27,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void LuckyWheelSpinStopsOnTheClaimedPrizeAndShowsTheCoinResultWithTheStoreOffer()
         {
-            using (GameRun run = new GameRun("wheels.json", SeededDataFolder()))
+            using (GameRun run = new GameRun("wheels.json", GameRun.SeededDataFolder()))
             {
                 Assert.True(run.WaitFor("http /api/achievement/roulette/info", 20));
                 string screen = ShowUntil(run, "StartWheelObj/SpinWheelStatusTxt \"Spin now!\"", 15);
@@ -80,7 +71,7 @@ namespace SuperGoal.Tests
             data["http"]["/api/achievement/roulette/claim"] = JValue.CreateNull();
             string dataFile = Path.Combine(Path.Combine(AppContext.BaseDirectory, "data"), "wheels-noclaim-" + Guid.NewGuid().ToString("N") + ".json");
             File.WriteAllText(dataFile, data.ToString());
-            using (GameRun run = new GameRun(dataFile, SeededDataFolder()))
+            using (GameRun run = new GameRun(dataFile, GameRun.SeededDataFolder()))
             {
                 Assert.True(run.WaitFor("http /api/achievement/roulette/info", 20));
                 ShowUntil(run, "StartWheelObj/SpinWheelStatusTxt \"Spin now!\"", 15);
@@ -103,7 +94,7 @@ namespace SuperGoal.Tests
         public void ARouletteLevelUpTurnsTheStoredOldWheelIntoTheNewLevel()
         {
             // The last session saw a level-1 wheel and stored its prizes; the server now answers level 2.
-            string folder = SeededDataFolder(", \"1001_CurrentRouletteLevel\": 1, \"1001_WheelPrizeStored\": 1");
+            string folder = GameRun.SeededDataFolder(", \"1001_CurrentRouletteLevel\": 1, \"1001_WheelPrizeStored\": 1");
             Directory.CreateDirectory(Path.Combine(folder, "WheelPrizes"));
             File.WriteAllText(Path.Combine(folder, "WheelPrizes", "WheelPrizes.json"),
                 "{\"WheelItemList\":[{\"RouletteID\":1,\"PropType\":1,\"PropName\":\"Coins\",\"PropAmount\":100,\"ItemPosition\":1,\"ItemWeight\":10,\"PropIconID\":\"1\"}," +
@@ -128,7 +119,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void FortuneWheelSpinPresentsTheDiamondsAndAddsThemToTheTotal()
         {
-            using (GameRun run = new GameRun("wheels.json", SeededDataFolder()))
+            using (GameRun run = new GameRun("wheels.json", GameRun.SeededDataFolder()))
             {
                 Assert.True(run.WaitFor("ws GetUserWonRequest", 20));
                 string screen = run.Run("wait 2", "click OnBuyDiamond", "wait 2", "show");
@@ -152,7 +143,7 @@ namespace SuperGoal.Tests
         [Fact]
         public void AFortuneTierAboveTheBalanceLeadsToTheStoreWithoutAClaim()
         {
-            using (GameRun run = new GameRun("wheels.json", SeededDataFolder()))
+            using (GameRun run = new GameRun("wheels.json", GameRun.SeededDataFolder()))
             {
                 Assert.True(run.WaitFor("ws GetUserWonRequest", 20));
                 run.Run("wait 2", "click OnBuyDiamond", "wait 2");
