@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using GameServer;
 using SuperGoal.Host;
 using UnityEngine;
@@ -25,9 +26,25 @@ namespace SuperGoal.Tests
             DataFolder = dataFolder ?? NewDataFolder();
             Environment.SetEnvironmentVariable("SUPERGOAL_DATA", DataFolder);
             EngineHost.Reset();
+            ResetPlainManagers();
             Server = new Server(Path.Combine(AppContext.BaseDirectory, "data", dataFile), WebSocketWorker._PORT, ServerLog);
             Server.Start();
             commands = new Commands(Scene.Build().transform, output);
+        }
+
+        /// <summary>
+        /// A start of the program in a new process has none of the plain managers (Singleton&lt;T&gt;) of an earlier run;
+        /// in this process they are dropped, so each run makes its own on first use.
+        /// </summary>
+        static void ResetPlainManagers()
+        {
+            foreach (Type type in typeof(Global).Assembly.GetTypes())
+            {
+                if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
+                {
+                    type.BaseType.GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                }
+            }
         }
 
         public static string NewDataFolder()
