@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using Xunit;
 
 namespace SuperGoal.Tests
@@ -17,10 +16,6 @@ namespace SuperGoal.Tests
 
         internal static GameRun StartAtHome(string dataFile)
         {
-            // Each run is a fresh start of the program: the bag's static selection and shown flag left by an earlier
-            // run in this test process are cleared.
-            typeof(BagPage).GetField("curProp", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            typeof(BagPage).GetField("isInBagPage", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             string folder = GameRun.SeededDataFolder();
             GameRun run = new GameRun(dataFile, folder);
             Assert.True(run.WaitFor("ws GetUserWonRequest", 20));

@@ -26,18 +26,21 @@ namespace SuperGoal.Tests
             DataFolder = dataFolder ?? NewDataFolder();
             Environment.SetEnvironmentVariable("SUPERGOAL_DATA", DataFolder);
             EngineHost.Reset();
-            ResetPlainManagers();
+            ResetProgramState();
             Server = new Server(Path.Combine(AppContext.BaseDirectory, "data", dataFile), WebSocketWorker._PORT, ServerLog);
             Server.Start();
             commands = new Commands(Scene.Build().transform, output);
         }
 
         /// <summary>
-        /// A start of the program in a new process has none of the plain managers (Singleton&lt;T&gt;) of an earlier run;
-        /// in this process they are dropped, so each run makes its own on first use.
+        /// A start of the program in a new process has none of the state of an earlier run: in this process the plain
+        /// managers (Singleton&lt;T&gt;) are dropped, so each run makes its own on first use, and the bag page's static
+        /// selection and shown flag are cleared.
         /// </summary>
-        static void ResetPlainManagers()
+        static void ResetProgramState()
         {
+            typeof(BagPage).GetField("curProp", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(BagPage).GetField("isInBagPage", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             foreach (Type type in typeof(Global).Assembly.GetTypes())
             {
                 if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
