@@ -16,7 +16,7 @@ namespace SuperGoal.Tests
     public sealed class GameRun : IDisposable
     {
         public readonly Server Server;
-        public readonly StringWriter ServerLog = new StringWriter();
+        public readonly StringWriter ServerLog = new ServerLogWriter();
         public readonly string DataFolder;
         readonly Commands commands;
         readonly StringWriter output = new StringWriter();
@@ -46,6 +46,18 @@ namespace SuperGoal.Tests
                 if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
                 {
                     type.BaseType.GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                }
+            }
+        }
+
+        /// <summary>The server writes its log from its own threads under a lock on the writer; reading takes that lock too.</summary>
+        sealed class ServerLogWriter : StringWriter
+        {
+            public override string ToString()
+            {
+                lock (this)
+                {
+                    return base.ToString();
                 }
             }
         }
