@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -41,12 +42,17 @@ namespace SuperGoal.Tests
                 Assert.DoesNotContain("SettingPage", screen);
                 Assert.Contains("<- ws ChangeLanguageRequest {\"UserID\":1001,\"Language\":1}", run.ServerLog.ToString());
 
-                // Texts are German now, and the terms page is the new language's document.
+                // Texts are German now (no raw "@" key left on a page), and the web pages are the new language's documents.
                 screen = run.Run("click OnSetting", "wait 1", "click onTermsOfUse", "wait 1", "show");
                 Assert.Contains("PromptPage(Clone)/Style-1/promptTxt-1 \"Dies öffnet eine Webseite. Fortfahren?\"", screen);
                 screen = run.Run("click onConfirm", "wait 1", "show");
                 Assert.Contains("WebViewPage(Clone)/titleText \"Nutzungsbedingungen\"", screen);
                 Assert.Contains("WebViewPage(Clone)/urlText \"http://127.0.0.1:8085//terms_of_use_de.htm\"", screen);
+
+                screen = run.Run("click onBack", "wait 1", "click onPrivacyPolicy", "wait 1", "click onConfirm", "wait 1", "show");
+                Assert.Contains("WebViewPage(Clone)/titleText \"Datenschutzerklärung\"", screen);
+                Assert.Contains("WebViewPage(Clone)/urlText \"http://127.0.0.1:8085//privacy_policy_de.htm\"", screen);
+                Assert.DoesNotContain("\"@", screen);
 
                 screen = run.Run("click onBack", "wait 1", "click onLogOut");
                 Assert.True(run.WaitFor("ws LogoutUserRequest"));
@@ -56,6 +62,23 @@ namespace SuperGoal.Tests
                 Assert.DoesNotContain("HomePage", screen);
                 Assert.DoesNotContain("AccessToken", Prefs(run));
             }
+        }
+
+        [Fact]
+        public void EveryOfferedLanguageHasATableWithTheKeysOfTheEnglishOne()
+        {
+            string folder = Path.Combine(System.AppContext.BaseDirectory, "Resources", "Language");
+            string[] english = Keys(Path.Combine(folder, "LanguageData_en_US.txt"));
+            foreach (string language in Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(folder, "Langs.json"))).Properties().Select(p => p.Name))
+            {
+                Assert.Equal(english, Keys(Path.Combine(folder, "LanguageData_" + language + ".txt")));
+            }
+        }
+
+        /// <summary>A table's keys in order: entries "key TAB value", each ended by CR TAB, as LanguageController reads them.</summary>
+        static string[] Keys(string table)
+        {
+            return File.ReadAllText(table).Split("\r\t").SkipLast(1).Select(entry => entry.Substring(0, entry.IndexOf('\t'))).ToArray();
         }
 
         [Fact]
