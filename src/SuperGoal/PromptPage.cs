@@ -120,6 +120,7 @@ namespace SuperGoal
                 case PromptType.PROMPT_NO_TITLE:
                 case PromptType.PROMPT_HAVE_TITLE:
                 case PromptType.CLOSE_CONFIRM:
+                case PromptType.Daily:
                     this.getVar<Text>("promptTxt-1").text = message;
                     getVarNode("Style-1").SetActive(true);
                     // The single close button reuses the confirm label, matching its fallback to

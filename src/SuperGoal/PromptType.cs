@@ -1,7 +1,7 @@
 namespace SuperGoal
 {
     /// <summary>
-    /// Layouts of PromptPage: PURE_TEXT is the self-closing toast (Style-2), NO_TITLE, HAVE_TITLE and CLOSE_CONFIRM the dialog (Style-1).
+    /// Layouts of PromptPage: PURE_TEXT is the self-closing toast (Style-2), NO_TITLE, HAVE_TITLE, CLOSE_CONFIRM and Daily the dialog (Style-1).
     /// </summary>
     public enum PromptType
     {

@@ -46,5 +46,22 @@ namespace SuperGoal.Tests
                 Assert.Contains("HomePage(Clone)/OnGameDonotWink [button]", screen);
             }
         }
+
+        [Fact]
+        public void ABalanceBelowTheCostOffersCoinsFromTheStore()
+        {
+            // Data: data/cupcoin-lowbalance.json (no free plays left, a cost of 5000 coins, a balance of 3000).
+            using (GameRun run = new GameRun("cupcoin-lowbalance.json", GameRun.SeededDataFolder()))
+            {
+                Assert.True(run.WaitFor("ws GetUserWonRequest", 20));
+                run.Run("wait 3", "click onClose", "wait 1", "click onClose", "wait 1", "click OnGameDonotWink", "wait 1");
+                string screen = run.Run("click btnCoinPlay", "wait 1", "show");
+                Assert.Contains("PromptPage(Clone)/Style-1/promptTxt-1 \"You don't have enough coins for the entry fee.\"", screen);
+                Assert.Contains("PromptPage(Clone)/Style-1/onConfirm/confirmTxt \"Buy coins\"", screen);
+                Assert.DoesNotContain("/api/gamemachine/game/start", run.ServerLog.ToString());
+                run.Run("click onConfirm");
+                Assert.True(run.WaitFor("ws GetDiscounListRequest"));
+            }
+        }
     }
 }
