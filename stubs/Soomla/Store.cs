@@ -139,10 +139,11 @@ namespace Soomla.Store
         }
 
         /// <summary>
-        /// For tests only (nothing in the program calls it): reports the item as paid through
-        /// StoreEvents.OnMarketPurchase on the next frame, with the given payload and receipt fields.
+        /// For tests only (internal, visible to the test assembly alone, so neither the program nor a Lua script can
+        /// reach it): reports the item as paid through StoreEvents.OnMarketPurchase on the next frame, with the given
+        /// payload and receipt fields.
         /// </summary>
-        public static void TestReportPurchase(string itemId, string payload, Dictionary<string, string> extra)
+        internal static void TestReportPurchase(string itemId, string payload, Dictionary<string, string> extra)
         {
             var item = GetItem(itemId);
             var receipt = extra ?? new Dictionary<string, string>();
