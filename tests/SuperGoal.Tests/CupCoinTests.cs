@@ -53,9 +53,8 @@ namespace SuperGoal.Tests
             // Data: data/cupcoin-lowbalance.json (no free plays left, a cost of 5000 coins, a balance of 3000).
             using (GameRun run = new GameRun("cupcoin-lowbalance.json", GameRun.SeededDataFolder()))
             {
-                Assert.True(run.WaitFor("ws GetUserWonRequest", 20));
-                run.Run("wait 3", "click onClose", "wait 1", "click onClose", "wait 1", "click OnGameDonotWink", "wait 1");
-                string screen = run.Run("click btnCoinPlay", "wait 1", "show");
+                SettingsTests.ToHome(run);
+                string screen = run.Run("click OnGameDonotWink", "wait 1", "click btnCoinPlay", "wait 1", "show");
                 Assert.Contains("PromptPage(Clone)/Style-1/promptTxt-1 \"You don't have enough coins for the entry fee.\"", screen);
                 Assert.Contains("PromptPage(Clone)/Style-1/onConfirm/confirmTxt \"Buy coins\"", screen);
                 Assert.DoesNotContain("/api/gamemachine/game/start", run.ServerLog.ToString());
