@@ -33,17 +33,19 @@ namespace SuperGoal.Tests
         }
 
         /// <summary>
-        /// A start of the program in a new process has none of the state of an earlier run: in this process the plain
-        /// managers (Singleton&lt;T&gt;) are dropped, so each run makes its own on first use, and the bag page's static
-        /// selection and shown flag are cleared.
+        /// A start of the program in a new process has none of the state of an earlier run: in this process the
+        /// managers (Singleton&lt;T&gt; and MgrSingleton&lt;T&gt;) are dropped, so each run makes its own on first use, the
+        /// game's status is back at its start, and the bag page's static selection and shown flag are cleared.
         /// </summary>
         static void ResetProgramState()
         {
+            Game.status = eGameStatus.GS_CHECKNEWCLIENT;
             typeof(BagPage).GetField("curProp", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(BagPage).GetField("isInBagPage", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             foreach (Type type in typeof(Global).Assembly.GetTypes())
             {
-                if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
+                if (type.BaseType != null && type.BaseType.IsGenericType && !type.BaseType.ContainsGenericParameters
+                    && (type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>) || type.BaseType.GetGenericTypeDefinition() == typeof(MgrSingleton<>)))
                 {
                     type.BaseType.GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
                 }
@@ -116,8 +118,16 @@ namespace SuperGoal.Tests
             }
         }
 
+        /// <summary>
+        /// The run's socket is stopped with its handlers detached first, so that its thread raises nothing into the
+        /// next run when this run's server closes.
+        /// </summary>
         public void Dispose()
         {
+            if (MgrSingleton<WebSocketWorker>.HasInstance())
+            {
+                MgrSingleton<WebSocketWorker>.instance.DisconnectAndStop();
+            }
             EngineHost.Reset();
             Server.Dispose();
         }
