@@ -202,7 +202,9 @@ namespace SuperGoal.Tests
                 run.Run("click MatchOddsContent(Clone)/onDraw", "wait 1", "click onAddFirst", "wait 1", "click onBet");
                 Assert.True(WaitForAnother(run, "ws PlaceOrderRequest", before));
                 int runners = Count(run, "ws GetGameRunnerRequest");
-                run.Run("wait 2", "click onSell", "wait 1", "click onConfirmSell");
+                // The position panel settles after the bet's three success tweens (3 s); its completion resets a
+                // cash-out panel opened before then, so the sell comes after it.
+                run.Run("wait 4", "click onSell", "wait 1", "click onConfirmSell");
                 Assert.True(WaitForAnother(run, "ws PlaceOrderRequest", before + 1));
                 Assert.Contains("\"RequestAmount\":-986.0,\"RequestPrice\":3.65,", run.ServerLog.ToString());
                 string screen = run.Run("wait 1", "show");
