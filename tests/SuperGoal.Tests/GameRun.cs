@@ -44,8 +44,8 @@ namespace SuperGoal.Tests
             typeof(BagPage).GetField("isInBagPage", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             foreach (Type type in typeof(Global).Assembly.GetTypes())
             {
-                if (type.BaseType != null && type.BaseType.IsGenericType && !type.BaseType.ContainsGenericParameters
-                    && (type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>) || type.BaseType.GetGenericTypeDefinition() == typeof(MgrSingleton<>)))
+                Type definition = type.BaseType != null && type.BaseType.IsGenericType ? type.BaseType.GetGenericTypeDefinition() : null;
+                if (definition == typeof(Singleton<>) || definition == typeof(MgrSingleton<>))
                 {
                     type.BaseType.GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
                 }
