@@ -676,12 +676,15 @@ namespace SuperGoal
         private void ShowRouletteResult()
         {
             
-            // If no result arrived, the flag is set and the method returns before the return
-            // button and play button are turned back on, and before isSpinRunning is cleared.
+            // If no result arrived, the flag is set, the return button and play button are turned
+            // back on, isSpinRunning is cleared, and the method returns.
             if (claimResult == null)
             {
                 claimError = true;
                 CustomDebug.DebugLogError("claimed roulette result is null");
+                EnableReturnBtn(true);
+                playBtnRaycast.raycastTarget = true;
+                isSpinRunning = false;
                 return;
             }
 
