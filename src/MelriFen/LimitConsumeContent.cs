@@ -179,7 +179,7 @@ namespace SuperGoal
                     break;
             }
 
-            if (consumeMission.Status == PromotionMissionStatus.Promotion_MissionStatus_Disabled)
+            if (consumeMission.Status == PromotionMissionStatus.Promotion_MissionStatus_Claimed)
             {
                 claimDisableText.text = LanguageController.GetString("@collectedTxt");
             }
