@@ -12,8 +12,10 @@ namespace SuperGoal
         /// onFunction reuses count so that effects play only for the slots shown here.
         /// </summary>
         private int count;
+        private bool confirmed;
         public override void onEnter()
         {
+            confirmed = false;
             RegPageEvent("exitPage", ExitPage);
             AudioController.Instance.SoundPlay("novicesReward",0.8f);
             // Only three slots, reward0 to reward2, are filled. Five rewards fill three slots, and
@@ -55,6 +57,11 @@ namespace SuperGoal
         {
             if (name == "onConfirm")
             {
+                if (confirmed)
+                {
+                    return;
+                }
+                confirmed = true;
                 for (int i = 0; i < count; i++)
                 {
                     // Reward types not listed here get no effect.
