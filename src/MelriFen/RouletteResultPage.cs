@@ -20,8 +20,8 @@ namespace SuperGoal
         private DOTweenAnimation bgDismissAnim;
         /// <summary>
         /// The two flags record which dismiss animation has finished. The page pops only once both
-        /// are set. They are never reset, so a reused instance may pop as soon as either animation
-        /// completes.
+        /// are set. They are reset on each entry, so a reused instance waits for both animations
+        /// again.
         /// </summary>
         private bool bgDismissed;
         private DOTweenAnimation facadeShowAnim;
@@ -127,6 +127,8 @@ namespace SuperGoal
 
         public override void onEnter()
         {
+            this.bgDismissed = false;
+            this.facadeDismissed = false;
             this.InitializeObjs();
             this.InitializeAnimations();
             // Asks for the recommended recharge. The result appears to arrive later through the
