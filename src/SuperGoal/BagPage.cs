@@ -155,8 +155,7 @@ namespace SuperGoal
             jewelParent = getVarNode("jewelParent");
             ticketParent = getVarNode("ticketParent");
 
-            // Maps each item type to its button group; ShowBtnParent indexes this map without a
-            // check, so a type missing here throws there.
+            // Maps each item type to its button group; a type missing here shows no button group.
             btnParent = new Dictionary<PropType, GameObject>()
             {
                 { PropType.Points, cardParent },
@@ -221,7 +220,11 @@ namespace SuperGoal
             {
                 item.SetActive(false);
             }
-            btnParent[type].SetActive(true);
+            GameObject parent;
+            if (btnParent.TryGetValue(type, out parent))
+            {
+                parent.SetActive(true);
+            }
         }
 
 
@@ -504,9 +507,8 @@ namespace SuperGoal
 
             getVarNode("DetailCardSaleImage").SetActive(false);
 
-            // Price text is filled only for types in the exchange list. When the cache holds other
-            // types but not this one, the previous text and background stay as they were until the
-            // card check below clears them for non-card types.
+            // Price text is filled only for types in the exchange list. Any other type clears the
+            // text, the background and the selected exchange data.
             if(propExchangeCache.ContainsKey((int)prop.PropType))
             {
                 propExchange = propExchangeCache[(int)prop.PropType];
@@ -530,8 +532,9 @@ namespace SuperGoal
 
                 DetailCardSaleInfoBG.SetActive(true);
             }
-            else if (propExchangeCache.Count == 0)
+            else
             {
+                propExchange = null;
                 DetailCardSaleInfo.text = string.Empty;
                 DetailCardSaleInfoBG.SetActive(false);
             }
