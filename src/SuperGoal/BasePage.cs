@@ -198,9 +198,8 @@ namespace SuperGoal
         {
             if (bAttachMono)
             {
-                // This uses the one-argument overload, so the page's bAttachUpdate always ends up
-                // false here, whatever bAttachMono was.
-                page.loadPrefabs(page.mPageName);
+                // The flag is passed on, so the page's bAttachUpdate ends up equal to bAttachMono.
+                page.loadPrefabs(page.mPageName, bAttachMono);
             }
             return page;
         }
