@@ -28,6 +28,7 @@ namespace SuperGoal
         public override void onExit()
         {
             MgrSingleton<DRAROVOBroadcastManager>.instance.ClearBroadcastData();
+            annoucement.DOKill();
             BroadcastText = null;
             annoucement = null;
             isMoving = false;

@@ -20,6 +20,12 @@ namespace DG.Tweening
             return DOTween.ForTarget(target, t => t.isPlaying = false);
         }
 
+        /// <summary>Kills the tweens whose target is this component, completing them first if asked; answers how many.</summary>
+        public static int DOKill(this Component target, bool complete = false)
+        {
+            return DOTween.ForTarget(target, t => t.Kill(complete));
+        }
+
         // ---- Transform
 
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration)
