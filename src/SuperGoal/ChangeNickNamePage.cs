@@ -44,6 +44,7 @@ namespace SuperGoal
                 getVarNode("CleanBtn").SetActive(true);
             }
             
+            _temp = nickNameIF.text;
             nameConflictObj = getVarNode("NameConfilictHint");
             nameConflictObj.SetActive(false);
             if (nickNameIF != null) 
