@@ -115,6 +115,8 @@ namespace SuperGoal
             {
 				StopCoroutine(lastCoroutine);
 				lastCoroutine = null;
+				bResized = false;
+				isInit = false;
 			}
 		}
 
