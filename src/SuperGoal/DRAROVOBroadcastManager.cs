@@ -68,8 +68,7 @@ namespace SuperGoal
                         msg = String.Empty;
                         break;
                     } else {
-                        msg = broadcastList[nextIndex].BroadcastText;
-                        break;
+                        msg = String.Empty;
                     }
                 }
                 if (currentMessageIndex < 0 && nextIndex + 1 == totalMessages) {
