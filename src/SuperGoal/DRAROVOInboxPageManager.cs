@@ -135,8 +135,10 @@ namespace SuperGoal
                 if (inboxDataTmp.InboxDataList != null)
                 {
                     inboxData.InboxDataList.Clear();
-                    // Keeps the saved read time only when a saved list was loaded.
-                    inboxData.ReadTime = inboxDataTmp.ReadTime;
+                    // Keeps the saved read time only when a saved list was loaded and this user
+                    // has a read time of its own in PlayerPrefs.
+                    if (PlayerPrefs.HasKey(lastInboxReadKey))
+                        inboxData.ReadTime = inboxDataTmp.ReadTime;
                     // Cutoff is midnight UTC fifteen days back, e.g. on the 20th anything created
                     // before the 5th at 00:00 is dropped.
                     var futureTime = common.DateTimeToLong(DateTime.UtcNow.Date.AddDays(-15));
@@ -363,6 +365,8 @@ namespace SuperGoal
                     publicMsgs.Clear();
                     for (var index = 0; index < inboxData.InboxDataList.Count; index++)
                     {
+                        if (inboxData.InboxDataList[index].UserID != userId)
+                            continue;
                         if (inboxData.InboxDataList[index].MsgType == InboxMessageType.Private)
                         {
                             privateMsgs.Add(inboxData.InboxDataList[index]);
