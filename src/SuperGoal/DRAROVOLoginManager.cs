@@ -162,23 +162,29 @@ namespace SuperGoal
                 this.SetLogoutFlag(false);
                 // The key is per user, so user 42 is stored under "42LastLoginDate". The value is
                 // today's local date in the current culture's short format.
-                PlayerPrefs.SetString(result.User.UserID + "LastLoginDate", DateTime.Now.Date.ToShortDateString());
-                CustomDebug.DebugLogFormat("userinfo: {0} - {1} - {2}", new object[] { this.loginResult.User.UserID, this.loginResult.User.NickName, this.loginResult.RecommendName });
+                if (result.User != null)
+                {
+                    PlayerPrefs.SetString(result.User.UserID + "LastLoginDate", DateTime.Now.Date.ToShortDateString());
+                    CustomDebug.DebugLogFormat("userinfo: {0} - {1} - {2}", new object[] { this.loginResult.User.UserID, this.loginResult.User.NickName, this.loginResult.RecommendName });
+                }
                 MgrSingleton<DRAROVOUserManager>.instance.SetNewUser(this.loginResult.IsNewUser);
                 MgrSingleton<DRAROVOUserManager>.instance.SetRecommendName(this.loginResult.RecommendName);
-                this.mJavaUserInfoProfile.Save(result.User.UserID, (int) MgrSingleton<LanguageController>.instance.GetLanguageType());
+                if (result.User != null)
+                {
+                    this.mJavaUserInfoProfile.Save(result.User.UserID, (int) MgrSingleton<LanguageController>.instance.GetLanguageType());
+                }
                 // The reconnect path runs only when the flag is set and an account is already
                 // loaded. It reloads data in place instead of re-entering the startup flow.
                 if (MgrSingleton<Game>.instance.isReconnect && (MgrSingleton<DRAROVOAccountManager>.instance.Account != null))
                 {
                     Game.status = eGameStatus.GS_GAME;
-                    this.StoreLastLoginDataToLocal();
                     if (result.User == null)
                     {
                         MgrSingleton<PageManager>.instance.changePage("LoadingPage", true, true);
                     }
                     else
                     {
+                        this.StoreLastLoginDataToLocal();
                         MgrSingleton<DRAROVOUserManager>.instance.SetUser(result.User);
                         MgrSingleton<DRAROVOUserManager>.instance.SetAccessToken(this.loginResult.AccessToken);
                         ReloginToGetData();
