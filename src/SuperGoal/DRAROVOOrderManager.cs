@@ -152,15 +152,19 @@ namespace SuperGoal
                 return;
             }
             this.SetOneMatchAllOrders(response.Orders);
-            // If any order in the response is in the five-minutes-to-goal market, the whole
-            // response list is stored as next-five-minutes orders, and the call repeats once per
-            // matching order.
+            // If any order in the response is in the five-minutes-to-goal market, those orders
+            // are stored as next-five-minutes orders.
+            List<Order> fiveMinsOrders = new List<Order>();
             for (int i = 0; i < response.Orders.Count; i++)
             {
                 if (response.Orders[i].MarketType == FIVE_MINS_TO_GOAL_MARKET_ID)
                 {
-                    SetNextFiveMinutesOrders(response.Orders);
+                    fiveMinsOrders.Add(response.Orders[i]);
                 }
+            }
+            if (fiveMinsOrders.Count > 0)
+            {
+                SetNextFiveMinutesOrders(fiveMinsOrders);
             }
         }
 
