@@ -304,10 +304,15 @@ namespace SuperGoal
             }
             else
             {
-                // With no self entry, this board's place is cleared for both weeks, whichever week
-                // was requested.
-                myWinningRanking = null;
-                myLastWinningRanking = null;
+                // With no self entry, this board's place is cleared for the requested week.
+                if (IsThisWeek)
+                {
+                    myWinningRanking = null;
+                }
+                else
+                {
+                    myLastWinningRanking = null;
+                }
             }
 
             if (winningBanners != null)
@@ -439,10 +444,15 @@ namespace SuperGoal
             }
             else
             {
-                // With no self entry, this board's place is cleared for both weeks, whichever week
-                // was requested.
-                myPnlRanking = null;
-                myLastPnlRanking = null;
+                // With no self entry, this board's place is cleared for the requested week.
+                if (IsThisWeek)
+                {
+                    myPnlRanking = null;
+                }
+                else
+                {
+                    myLastPnlRanking = null;
+                }
             }
 
             if (pnlBonuses != null)
@@ -512,10 +522,12 @@ namespace SuperGoal
                 if (IsThisWeek)
                 {
                     rankContentMap[CurrentBoardRankingType].Clear();
+                    myTournamentRanking = null;
                 }
                 else
                 {
                     lastRankContentMap[CurrentBoardRankingType].Clear();
+                    myLastTournamentRanking = null;
                 }
 
                 for (int i = 0; i < nums; i++)
@@ -603,12 +615,17 @@ namespace SuperGoal
 
 
             }
-            else
+            else if (tournamentRankings == null)
             {
-                // A null self entry clears this board's place for both weeks. It also drops any
-                // place the list loop just found.
-                myTournamentRanking = null;
-                myLastTournamentRanking = null;
+                // A null self entry with no list clears this board's place for the requested week.
+                if (IsThisWeek)
+                {
+                    myTournamentRanking = null;
+                }
+                else
+                {
+                    myLastTournamentRanking = null;
+                }
             }
 
             if (tournamentBonuses != null)
@@ -678,10 +695,12 @@ namespace SuperGoal
                 if (IsThisWeek)
                 {
                     rankContentMap[CurrentBoardRankingType].Clear();
+                    wonCountSelfRanking = null;
                 }
                 else
                 {
                     lastRankContentMap[CurrentBoardRankingType].Clear();
+                    myLastWonCountSelfRanking = null;
                 }
 
                 for (int i = 0; i < rankingNum; i++)
@@ -795,12 +814,17 @@ namespace SuperGoal
                     myLastWonCountSelfRanking = selftInfo;
                 }
             }
-            else
+            else if (null == wonCountRankings)
             {
-                // A null self entry clears both weeks' win-count place. It also drops any place
-                // the list loop just found.
-                wonCountSelfRanking = null;
-                myLastWonCountSelfRanking = null;
+                // A null self entry with no list clears the requested week's win-count place.
+                if (IsThisWeek)
+                {
+                    wonCountSelfRanking = null;
+                }
+                else
+                {
+                    myLastWonCountSelfRanking = null;
+                }
             }
 
             if (IsThisWeek)
