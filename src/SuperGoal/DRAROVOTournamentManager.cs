@@ -480,7 +480,7 @@ namespace SuperGoal
                         // Sign-up is refused once the second half is more than 35 minutes old.
                         // configPassTime stays 0 when the match is not running, so this branch
                         // cannot fire then.
-                        if (response.Tournaments[i].MatchProfile.Stage == EventStage.EventStage_RegularTimeSecondHalf && configPassTime > 35)
+                        if (response.Tournaments[i].MatchProfile != null && response.Tournaments[i].MatchProfile.Stage == EventStage.EventStage_RegularTimeSecondHalf && configPassTime > 35)
                         {
                             MgrSingleton<PageManager>.instance.PushGeneralPromptPage(PromptType.PROMPT_NO_TITLE, string.Empty, "@joinTournamentFailedTxt2",
                                   0, "@confirm", string.Empty, false, null, null, null, () =>
