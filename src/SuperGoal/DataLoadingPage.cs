@@ -19,12 +19,14 @@ namespace SuperGoal
 		private float time = 0.0f;
 		private float downTime = 0.0f;
 		private float actionTime = 1.0f;
+		private bool isGoingHome = false;
 		private static readonly object syncObject = new object();
 		
 		public override void onEnter()
 		{
 			time = 0.0f;
 			downTime = 0.0f;
+			isGoingHome = false;
 			
 			progressBar = getVar<Slider>("mSlider");
 			if (progressBar == null)
@@ -66,7 +68,7 @@ namespace SuperGoal
 			}
 			else
 			{
-				if (MgrSingleton<DRAROVODataLoadingManager>.instance.IsDataCoreReady)
+				if (!isGoingHome && MgrSingleton<DRAROVODataLoadingManager>.instance.IsDataCoreReady)
 				{
 					if (MgrSingleton<DRAROVODataLoadingManager>.instance.IsDataReady)
 					{
@@ -94,6 +96,7 @@ namespace SuperGoal
 
 		IEnumerator GoToHomePage()
 		{
+			isGoingHome = true;
             // Levels 1 and 2 get their guide pages with tutorial status true; any other level goes
             // home with status false.
             if (MgrSingleton<GeneralDataManager>.instance.IsNewPlayerTutorialAvailable)
