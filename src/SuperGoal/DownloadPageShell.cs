@@ -258,11 +258,12 @@ namespace SuperGoal
             if(_curIdx >= 0 && _curIdx < _allPages.Count)
             {
                 _allPages[_curIdx].obj.SetActive(true);
+                _fingerTrans.parent = _allPages[_curIdx].tagTrans;
+                _fingerTrans.localPosition = Vector3.zero;
             }
-            else if(_curIdx > _allPages.Count)
+            else if(_curIdx >= _allPages.Count)
             {
-                // Reached only when the index is above the page count. An index equal to the count
-                // shows no page and keeps the guide open.
+                // Reached once the index is at or above the page count.
                 _guideFinished();
                 MgrSingleton<PageManager>.instance.popPage(mPageName);
             }
