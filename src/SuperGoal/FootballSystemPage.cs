@@ -1565,8 +1565,8 @@ namespace SuperGoal
         {
             CustomDebug.DebugLogWarning(string.Format("POS: {0} - {1} - {2}", caseData.CaseMinutes, caseData.CaseType, caseData.ZoneType));
 
-            // Home corners: CR_L and the default case both stay on the home side, with different
-            // corner objects. CR_R is passed with isHome false, so it uses an away corner object.
+            // Home corners: every zone stays on the home side. CR_L uses one corner object, and
+            // CR_R and the default case use the other.
             switch (caseData.ZoneType)
             {
                 case FootballBallPositionZoneType.BallPosition_Zone_CR_L:
@@ -1576,7 +1576,7 @@ namespace SuperGoal
                     break;
                 case FootballBallPositionZoneType.BallPosition_Zone_CR_R:
                     {
-                        HandleCornerKick(true, false, false);
+                        HandleCornerKick(true, true, false);
                     }
                     break;
                 default:
