@@ -42,6 +42,10 @@ namespace SuperGoal
             }
             // Reset first, so a page change during the download shows the indicator.
             isLoadComplete = false;
+            if (null == m_image)
+            {
+                m_image = gameObject.GetComponent<Image>();
+            }
             MgrSingleton<ImageDownloadMgrEx>.instance.loadImageByUrl(m_image, m_imageUrl, downLoadCB);
         }
 
