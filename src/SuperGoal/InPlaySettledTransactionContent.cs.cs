@@ -54,7 +54,7 @@ namespace SuperGoal
             homeNameTxt.text = common.HandleStringLength(order.HomeTeamName, 16);
             awayNameTxt.text = common.HandleStringLength(order.AwayTeamName, 16);
             // Only Buy orders write the stake, win amount and won/sold markers. For any other
-            // operation these keep whatever the row showed before.
+            // operation they are cleared, so a recycled row shows nothing of its last order.
             if (order.Operation == UserSinglePlayerOrder.OrderOperation.Buy)
             {
                 betAmountTxt.text = order.RequestAmount.ToString();
@@ -92,6 +92,14 @@ namespace SuperGoal
                     // 1.25 shows 12, not 12.5.
                     winAmountTxt.text = ((int)(order.RequestAmount * (order.RequestPrice))).ToString();
                 }
+            }
+            else
+            {
+                betAmountTxt.text = string.Empty;
+                winAmountTxt.text = string.Empty;
+                resultDescriptionTxt.text = string.Empty;
+                wonObject.SetActive(false);
+                soldObject.SetActive(false);
             }
             if (string.IsNullOrEmpty(order.HomeTeamScore))
             {
@@ -312,6 +320,10 @@ namespace SuperGoal
 
             // The client-side cashout state is read after the server state, so a successful sale
             // overrides the result text set above. The scale and colour are reset each time.
+            if (cashoutFailed != null && orderStatus != ClientOrderStatus.SoldFailed)
+            {
+                cashoutFailed.SetActive(false);
+            }
             if (orderStatus == ClientOrderStatus.SoldSuccess)
             {
                 if(soldObject!=null){
