@@ -160,7 +160,6 @@ namespace SuperGoal
 			this.confirmCashoutTimer.StopTimer();
 			this.orderStatus = ClientOrderStatus.NotSold;
 			MgrSingleton<DRAROVOTransactionsManager>.instance.UpdateClientOrderStatus(this.orderData.OrderID, this.orderStatus);
-			MgrSingleton<DRAROVOTransactionsManager>.instance.UpdateCurrentCashoutCount(-1);
 		}
 
 		/// <summary>
