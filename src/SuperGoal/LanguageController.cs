@@ -182,7 +182,7 @@ namespace SuperGoal
                         sb.Remove(0, sb.Length);
                     }
                 }
-                else if (txt[i] == '\r' && txt[i + 1] == '\t')
+                else if (txt[i] == '\r' && i + 1 < txt.Length && txt[i + 1] == '\t')
                 {
                     if (value == null)
                     {
@@ -191,10 +191,9 @@ namespace SuperGoal
                     }
                     if (value == null || key == null)
                     {
-                        CustomDebug.DebugLogErrorFormat(" LanguageData readError key{0} value {1}  |{2}", key, value);
+                        CustomDebug.DebugLogErrorFormat(" LanguageData readError key{0} value {1}  |{2}", key, value, i);
                     }
-
-                    if (_langData.ContainsKey(key))
+                    else if (_langData.ContainsKey(key))
                     {
                         CustomDebug.DebugLogErrorFormat("LanguageData repeat Key! :{0}", key);
                     }
@@ -223,6 +222,7 @@ namespace SuperGoal
             if (tAsset == null)
             {
                 CustomDebug.DebugLogError("Parse language setting error.");
+                return;
             }
             var success = false;
             StoreData = JSON.JsonDecode(tAsset.text, ref success) as Hashtable;
