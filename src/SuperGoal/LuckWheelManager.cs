@@ -253,10 +253,11 @@ namespace SuperGoal {
         void ShowResult()
         {
             // Two tweens call this, and it runs only after both have reported. These flags are
-            // never reset in the code shown, so a second spin would show its result as soon as
-            // either tween ends.
+            // cleared once the result is shown, so the next spin waits for both tweens again.
             if (spinWheelFinished&&spinPointerFinished)
             {
+                spinWheelFinished = false;
+                spinPointerFinished = false;
                 PlayResultAnims();
                 StartCoroutine(DelayShowRouletteResult());
             }
