@@ -73,6 +73,8 @@ namespace SuperGoal
 
         private List<MatchCaseContentInfo> matchCaseList = new List<MatchCaseContentInfo>();
 
+        private List<GameObject> caseMarkers = new List<GameObject>();
+
         private MatchCaseSVController matchCaseSVController;
         private Transform matchCaseContainer;
 
@@ -407,6 +409,14 @@ namespace SuperGoal
 
             // Rebuilt from scratch on every case refresh.
             matchCaseList.Clear();
+            for (int m = 0; m < caseMarkers.Count; m++)
+            {
+                if (caseMarkers[m] != null)
+                {
+                    UnityEngine.Object.Destroy(caseMarkers[m]);
+                }
+            }
+            caseMarkers.Clear();
             for (int casesNum = casesCount, i = 0; i < casesNum; i++)
             {
                 // A suffix of 1 is a home event and 2 is an away event. This decides both the side
@@ -612,6 +622,7 @@ namespace SuperGoal
             }
 
             var itemGameObject = new GameObject(itemName);
+            caseMarkers.Add(itemGameObject);
             // SetParent keeps the world position and scale by default. That is why the anchored
             // position and local scale are set explicitly below.
             itemGameObject.transform.SetParent(this.progressParent);
