@@ -1613,6 +1613,7 @@ namespace SuperGoal
                     MoveChiefPlatformToLeftTop();
                 }
                 StopAllCoroutines();
+                isJackpotAnimating = false;
 
                 // Skip the automatic statistics swipe when the page is entered during half-time.
                 if (matchData != null && matchData.Stage != EventStage.EventStage_RegularTimeHalfTime)
@@ -1655,6 +1656,7 @@ namespace SuperGoal
         {
             ResetFinishedStatus();
             StopAllCoroutines();
+            isJackpotAnimating = false;
 
             if (matchTimeText != null)
             {
