@@ -536,6 +536,17 @@ namespace SuperGoal
             MgrSingleton<PageManager>.instance.BackPage(false);
         }
 
+        private float GetDayTag(int index)
+        {
+            while (curChooseTournamentNum < index)
+            {
+                curChooseTournamentNum++;
+                AddTournamentContent();
+            }
+
+            return everyDayFirstTournamentTag[tournamentsDateList[index]];
+        }
+
         private void OnFirstBar()
         {
             float num = everyDayFirstTournamentTag[tournamentsDateList[0]];
@@ -550,43 +561,43 @@ namespace SuperGoal
 
         private void OnThirdBar()
         {
-            float num = everyDayFirstTournamentTag[tournamentsDateList[2]];
+            float num = GetDayTag(2);
             MoveTournamentAccordingToDate(num);
         }
 
         private void OnFourthBar()
         {
-            float num = everyDayFirstTournamentTag[tournamentsDateList[3]];
+            float num = GetDayTag(3);
             MoveTournamentAccordingToDate(num);
         }
 
         private void OnFifthBar()
         {
-            float num = everyDayFirstTournamentTag[tournamentsDateList[4]];
+            float num = GetDayTag(4);
             MoveTournamentAccordingToDate(num);
         }
 
         private void OnSixthBar()
         {
-            float num = everyDayFirstTournamentTag[tournamentsDateList[5]];
+            float num = GetDayTag(5);
             MoveTournamentAccordingToDate(num);
         }
 
         private void OnSeventhBar()
         {
-            float num = everyDayFirstTournamentTag[tournamentsDateList[6]];
+            float num = GetDayTag(6);
             MoveTournamentAccordingToDate(num);
         }
 
         private void OnEightBar()
         {
-            float num = everyDayFirstTournamentTag[tournamentsDateList[7]];
+            float num = GetDayTag(7);
             MoveTournamentAccordingToDate(num);
         }
 
         private void OnNineBar()
         {
-            float num = everyDayFirstTournamentTag[tournamentsDateList[8]];
+            float num = GetDayTag(8);
             MoveTournamentAccordingToDate(num);
         }
 
@@ -601,14 +612,15 @@ namespace SuperGoal
                 timer = 0f;
                 isMoveContent = true;
                 isHideContent = false;
+                barIndex = tournamentsDateList.IndexOf(common.GetLocalDateTime(date.ToLocalTime(), "d"));
 
                 DisplayAllTournamentContent();
                 if (common.LongToDateTime(allTournaments[dragNum].curMatchData.MatchTime).ToLocalTime().Date <
                     curChossseTournamentData)
                 {
-                    // The highlight moves one bar per tap, whatever the number of days the jump
-                    // crosses.
-                    barParent.DOAnchorPosX((float) (++barIndex * 225), 0.5f).SetEase(Ease.OutCubic);
+                    // The highlight moves to the bar of the chosen day, however many days the
+                    // jump crosses.
+                    barParent.DOAnchorPosX((float) (barIndex * 225), 0.5f).SetEase(Ease.OutCubic);
                     //增加相邻的赛事
                     if (curChooseTournamentNum + 1 < tournamentsDateList.Count)
                     {
@@ -623,7 +635,7 @@ namespace SuperGoal
                     {
                         var chooseTournamentTime =
                             common.LongToDateTime(allTournaments[dragNum].curMatchData.MatchTime).ToLocalTime();
-                        barParent.DOAnchorPosX((float) (--barIndex * 225), 0.5f).SetEase(Ease.OutCubic);
+                        barParent.DOAnchorPosX((float) (barIndex * 225), 0.5f).SetEase(Ease.OutCubic);
                     }
                 }
 
