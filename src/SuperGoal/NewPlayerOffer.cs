@@ -93,6 +93,10 @@ namespace SuperGoal
 				}, 100, 1f).OnComplete(delegate()
 				{
 					percentAni = false;
+					if (getVarNode("percentNum") != null)
+					{
+						getVar<Text>("percentNum").text = percentNum.ToString();
+					}
 				});
 
 				if (getVarNode("percentArrow") != null)
