@@ -519,8 +519,8 @@ namespace SuperGoal
         {
             curMatchData = MgrSingleton<MatchPageManager>.instance.CurrentMatchData;
             // 转列表，按时间排序
-            orders = MgrSingleton<DRAROVOOrderManager>.instance.NextFiveMinutesOrders.Values.ToList();
-            // During betting, the raw unsorted list is stored but the display, countdown and order
+            orders = MgrSingleton<DRAROVOOrderManager>.instance.NextFiveMinutesOrders.Values.OrderByDescending(t => common.LongToDateTime(t.SubmittedDate)).ToList();
+            // During betting, the sorted list is stored but the display, countdown and order
             // id stay as they are until a later refresh.
             if(MgrSingleton<TradingManager>.instance.CurrentTradingType==TradingType.IN_BETTING)
                 return ;
