@@ -62,10 +62,13 @@ namespace SuperGoal
                 var f = position.Current;
                 if (UnityEngine.Time.time >= f.Key)
                 {
-                    f.Value.SetActive(false);
-                    // This is the pool's Destroy, not Unity's. An object that was not spawned from
-                    // the pool is only deactivated.
-                    Destroy(f.Value);
+                    if (f.Value != null)
+                    {
+                        f.Value.SetActive(false);
+                        // This is the pool's Destroy, not Unity's. An object that was not spawned from
+                        // the pool is only deactivated.
+                        Destroy(f.Value);
+                    }
                     delayRecycleMap.Remove(f.Key);//移除已经回收的
                 }
             }
@@ -166,7 +169,7 @@ namespace SuperGoal
         /// </summary>
         public void AddToTemp(string prefabName, Transform tran)
         {
-            if (hashName.ContainsKey(prefabName))
+            if (hashName.ContainsKey(prefabName) && spawnPool.prefabPools.ContainsKey(hashName[prefabName]))
             {
                 return;
             }
