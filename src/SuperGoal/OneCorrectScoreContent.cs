@@ -226,7 +226,7 @@ namespace SuperGoal
 
         private void RefreshData()
         {
-            if (currentGameSelection != null && !MgrSingleton<TradingManager>.instance.IsSelectionSuspended(currentGameSelection.Status) && mContainer != null)
+            if (currentGameSelection != null && mContainer != null)
             {
                 tournamentID = MgrSingleton<MatchPageManager>.instance.getCurTournamentId();
                 currentGameMarket = MgrSingleton<TradingManager>.instance.CurrentGameMarkets[GameRuleType.RuleType_CorrectScore];
