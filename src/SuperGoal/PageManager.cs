@@ -210,8 +210,8 @@ namespace SuperGoal
                 }
             }
             this.mPushedPage.Clear();
-            // mCurrentPageName is not cleared here, so the next changePage still treats the old
-            // name as the previous page.
+            // mCurrentPageName is cleared as well, since its page has been removed.
+            this.mCurrentPageName = String.Empty;
             this.mCurrentPushPageName = String.Empty;
             this.mHeaderPage = String.Empty;
             this.mPushPageNameList.Clear();
