@@ -112,7 +112,7 @@ namespace SuperGoal
         private void SetVipExpRate()
         {
             //金额1倍Vip经验，不参与任何商城/首充折扣活动
-            double expRate = (itemData.Price * 100 + 1.0);
+            double expRate = (itemData.Price * 100 * 1.0);
             vipExp.text = expRate.ToString("#,##0");
         }
 
