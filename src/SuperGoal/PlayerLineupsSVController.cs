@@ -283,9 +283,9 @@ namespace SuperGoal
             float viewPortSlotCount = viewPortHeight / heightsum;
             int slotCount = Mathf.Min((int)viewPortSlotCount + 1, maxSlots);
 
-            categoryPool.prepareSlots(slotCount - 3);
+            categoryPool.prepareSlots(slotCount + 3);
 
-            infoPool.prepareSlots(slotCount - 5);
+            infoPool.prepareSlots(slotCount + 5);
         }
         
         private void _restoreAllSlots()
