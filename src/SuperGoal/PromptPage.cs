@@ -63,6 +63,8 @@ namespace SuperGoal
 
         private string color = "FFD322";
 
+        private bool isClosing;
+
         /// <summary>
         /// Setup for the PromptType flow, called before onEnter. With no close callback, closing
         /// falls back to the confirm callback, so a one-button prompt's close button acts as
@@ -182,6 +184,7 @@ namespace SuperGoal
             // Clear any callback left from an earlier close so only this session's button or timer
             // sets it.
             curAction = null;
+            isClosing = false;
         }
 
         /// <summary>
@@ -292,6 +295,11 @@ namespace SuperGoal
         /// </summary>
         private void ClosePromptPage()
         {
+            if (isClosing)
+            {
+                return;
+            }
+            isClosing = true;
             pageBGAnim.DOPlay();
             if (getVarNode("Style-1").activeInHierarchy)
             {
@@ -366,6 +374,7 @@ namespace SuperGoal
             posX = _posX;
             posY = _posY;
             confirmAction = _action;
+            automaticAction = _action;
             destroyedTimeInterval = _disappearedTime;
             color = ((!string.IsNullOrEmpty(_color)) ? _color : Const.defaultColor);
         }
