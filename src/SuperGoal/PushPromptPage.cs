@@ -28,15 +28,15 @@ namespace SuperGoal
         }
 
         /// <summary>
-        /// Waits one frame and then 0.5 s, fades the text over 2 s, then pops the page. PlayAll
-        /// starts every paused tween, not just this fade.
+        /// Waits one frame and then 0.5 s, fades the text over 2 s, then pops the page. Only
+        /// this fade is started; other paused tweens stay paused.
         /// </summary>
         private IEnumerator PopThisPage()
         {
             yield return null;
             yield return new WaitForSeconds(0.5f);
             Tween tween = this.getVar<Text>("mPromptTxt").DOFade(0f, 2f).SetAutoKill(false).Pause();
-            DOTween.PlayAll();
+            tween.Play();
             yield return tween.WaitForCompletion();
             MgrSingleton<PageManager>.instance.popPage(mPageName);
         }

@@ -76,6 +76,15 @@ namespace DG.Tweening
 
     public static class TweenExtensions
     {
+        public static T Play<T>(this T t) where T : Tween
+        {
+            if (t != null)
+            {
+                t.Play();
+            }
+            return t;
+        }
+
         public static T Pause<T>(this T t) where T : Tween
         {
             if (t != null)
