@@ -198,6 +198,9 @@ namespace SuperGoal
                     break;
                 case (int)BoardBounsPropType.Prop_MobileFlow:
                     iconID = "007";
+                    coinObj.SetActive(false);
+                    prizeImg.gameObject.SetActive(true);
+                    currentRewardTxt.text = string.Format("{0}:  {1}", LanguageController.GetString("@prize"), currentBoardBounsMsg.Denomination);
                     break;
                 case (int)BoardBounsPropType.Prop_SlotCoin_100W:
                     iconID = "S100";
