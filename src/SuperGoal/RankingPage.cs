@@ -272,9 +272,13 @@ namespace SuperGoal
 			}
 			else
 			{
-				// DateTime.Parse reads the string written by DateTime.Now.ToString() in the
-				// current culture; a culture change between visits can make the parse throw.
-				DateTime lastDateTime = DateTime.Parse(dateTime);
+				// DateTime.TryParse reads the string written by DateTime.Now.ToString() in the
+				// current culture; a value that cannot be read counts as a different day.
+				DateTime lastDateTime;
+				if(!DateTime.TryParse(dateTime, out lastDateTime))
+				{
+					lastDateTime = DateTime.MinValue;
+				}
 				DateTime todayDateTime = DateTime.Now;
 				DateTime todayDate = todayDateTime.Date;
 				CustomDebug.DebugLogWarningFormat("Now Date: {0} - if equal: {1}", todayDate, lastDateTime.Date == todayDate);
