@@ -113,7 +113,7 @@ namespace SuperGoal
         {
             MultiplePrizeConfirmPage confirmPage = MgrSingleton<PageManager>.instance.CreatePageByPrefab<MultiplePrizeConfirmPage>("MultiplePrizeConfirmPage", true, true);
             MgrSingleton<PageManager>.instance.pushPage("MultiplePrizeConfirmPage");
-            confirmPage.ShowItemsInfo(missionProps);
+            confirmPage.ShowItemsInfo(MissionsManager.instance.ClaimedProp);
             // The confirm page's button runs this page's close animation and pop.
             confirmPage.SetConfirmAction(OnClose, "@confirm");
         }
