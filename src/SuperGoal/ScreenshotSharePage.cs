@@ -958,7 +958,7 @@ namespace SuperGoal
 
             if (null != MgrSingleton<Global>.instance.ClickEffectParent)
             {
-                MgrSingleton<Global>.instance.ClickEffectParent.gameObject.SetActive(false);
+                MgrSingleton<Global>.instance.ClickEffectParent.gameObject.SetActive(true);
             }
         }
 
