@@ -139,6 +139,8 @@ namespace SuperGoal
         public void RefershContent(UserSinglePlayerOrder order)
         {
             orderData = order;
+            startCountdown = false;
+            timer = 0;
             // Team names are passed through the 16-length limit so long names don't overflow the
             // row.
             homeNameTxt.text = common.HandleStringLength(order.HomeTeamName, 16);
@@ -188,6 +190,14 @@ namespace SuperGoal
                     //返回标准
                     winAmountTxt.text = (int)(order.RequestAmount * order.RequestPrice) + "";
                 }
+            }
+            else
+            {
+                betAmountTxt.text = string.Empty;
+                winAmountTxt.text = string.Empty;
+                resultDescriptionTxt.text = string.Empty;
+                wonObject.SetActive(false);
+                soldObject.SetActive(false);
             }
 
             //比分
@@ -383,6 +393,10 @@ namespace SuperGoal
                     if (countdownTxt != null && countdown > 0 && countdown <= 300)
                     {
                         countdownTxt.text = ((int)(countdown / 60)).ToString("00") + ":" + (countdown % 60).ToString("00");
+                    }
+                    else if (countdownTxt != null)
+                    {
+                        countdownTxt.text = string.Empty;
                     }
                     break;
             }
