@@ -560,6 +560,8 @@ namespace SuperGoal
                 if (isLongPress)
                 {
                     isLongPress = false;
+                    isAutoSpin = false;
+                    showAutoSpinPage = true;
                     clickCounter = 0;
                     EnablePlay(true);
                     playButton.raycastTarget = true;
@@ -1539,11 +1541,13 @@ namespace SuperGoal
                 else
                 {
                     isSlotRunning = false;
+                    isSettleDown = true;
                     clickCounter = 0;
                     timeCounter = 0;
                     if (isLongPress)
                     {
                         isLongPress = false;
+                        isAutoSpin = false;
                         autoSpinImage.SetActive(false);
                         freeSpinBtn.SetActive(false);
                         normalSpinBtn.SetActive(true);
