@@ -188,11 +188,11 @@ namespace SuperGoal
             {
                 tournamentID = MgrSingleton<MatchPageManager>.instance.getCurTournamentId();
                 currentGameMarket = MgrSingleton<TradingManager>.instance.CurrentGameMarkets[GameRuleType.RuleType_OverUnder];
-                for (int i = 0; i < MgrSingleton<TradingManager>.instance.CurrentGameMarket.Selections.Count; i++)
+                for (int i = 0; i < currentGameMarket.Selections.Count; i++)
                 {
-                    if (MgrSingleton<TradingManager>.instance.CurrentGameMarket.Selections[i].SelectionID == currentGameSelection.SelectionID)
+                    if (currentGameMarket.Selections[i].SelectionID == currentGameSelection.SelectionID)
                     {
-                        currentGameSelection = MgrSingleton<TradingManager>.instance.CurrentGameMarket.Selections[i];
+                        currentGameSelection = currentGameMarket.Selections[i];
                         currentPosition = MgrSingleton<PositionManager>.instance.GetPosition(MgrSingleton<MatchPageManager>.instance.MatchID, tournamentID, MgrSingleton<PositionManager>.instance.GetPositionKey(tournamentID, currentGameMarket, currentGameSelection));
                         currentCashoutAmount = MgrSingleton<DRAROVOOrderManager>.instance.GetCashoutAmount(currentPosition, currentGameSelection);
                         selectionID = currentGameSelection.SelectionID.ToString();
