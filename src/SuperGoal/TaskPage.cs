@@ -420,7 +420,7 @@ namespace SuperGoal
             var missions = Singleton<MissionsManager>.instance.GrowthMissions.OrderByDescending(t => t.Status).ThenByDescending(t => t.Weight).ToList();
             // Only the first mission in the shared sort order decides the red point. This follows
             // the same order the lists display.
-            if (Singleton<MissionsManager>.instance.GetMissionStatus(missions.FirstOrDefault().Status) ==
+            if (missions.Count > 0 && Singleton<MissionsManager>.instance.GetMissionStatus(missions.FirstOrDefault().Status) ==
                 MissionStatus.FinishedAndNotReceived)
             {
                 getVarNode("growthPoint").SetActive(true);
@@ -431,7 +431,7 @@ namespace SuperGoal
             }
 
             var dailyMissions = Singleton<MissionsManager>.instance.DailyMissions.OrderByDescending(t => t.Status).ThenByDescending(t => t.Weight).ToList();
-            if (Singleton<MissionsManager>.instance.GetMissionStatus(dailyMissions.FirstOrDefault().Status) ==
+            if (dailyMissions.Count > 0 && Singleton<MissionsManager>.instance.GetMissionStatus(dailyMissions.FirstOrDefault().Status) ==
                 MissionStatus.FinishedAndNotReceived)
             {
                 getVarNode("dailyPoint").SetActive(true);
