@@ -161,7 +161,7 @@ namespace SuperGoal
 			}
 			// Refreshes about once a second. timer accumulates frame time and resets after passing
 			// 1 s. Past the end time the label holds 00:00:00 rather than a negative count.
-			if (itemData.IsTimeLimit)
+			if (itemData.IsTimeLimit && activityTime != null)
 			{
 				timer += Time.deltaTime;
 				if (timer > 1f)
