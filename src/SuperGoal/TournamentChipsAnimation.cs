@@ -19,6 +19,7 @@ namespace SuperGoal
         private Text chipText;
         private int counterfeitChipValue = 0;
         private bool isShowShareContent = false;
+        private Tween chipTween;
         
         public override void onEnter()
         {
@@ -46,7 +47,12 @@ namespace SuperGoal
 
             // A stored date of today gives tomorrow, so the share path is skipped until the next
             // day.
-            DateTime lastShareDate = DateTime.Parse(curShareDate).AddDays(1);
+            DateTime parsedShareDate;
+            if (!DateTime.TryParse(curShareDate, out parsedShareDate))
+            {
+                parsedShareDate = DateTime.Now.Date.AddDays(-2);
+            }
+            DateTime lastShareDate = parsedShareDate.AddDays(1);
             if (lastShareDate <= DateTime.Now.Date)
             {
                 isShowShareContent = true;
@@ -68,7 +74,7 @@ namespace SuperGoal
             counterfeitChipValue = 0;
             // Counts from 0 to the balance over 1 second after a 1 second delay. The label follows
             // it through onExecute.
-            DOTween.To(() => counterfeitChipValue, x => counterfeitChipValue = x,
+            chipTween = DOTween.To(() => counterfeitChipValue, x => counterfeitChipValue = x,
                     (int)MgrSingleton<DRAROVOAccountManager>.instance.DisplayTournamentBalance, 1f).SetDelay(1f)
                 .OnComplete((() =>
                 {
@@ -114,6 +120,11 @@ namespace SuperGoal
 
         public override void onExit()
         {
+            if (chipTween != null)
+            {
+                chipTween.Kill();
+                chipTween = null;
+            }
             if (tournamentChipAnimation != null)
             {
                 tournamentChipAnimation.GetComponent<DOTweenAnimation>().onComplete.RemoveAllListeners();
