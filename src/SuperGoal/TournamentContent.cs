@@ -733,9 +733,9 @@ namespace SuperGoal
                 }
             }
 
-            // At exactly 999999 neither test above counts as "no cap", so the text shows the room
-            // limit.
-            if (definition.ClientPerRoomLimit > 999999)
+            // A limit of 999999 or more counts as "no cap" here too, so the text shows the minimum
+            // player count.
+            if (definition.ClientPerRoomLimit >= 999999)
             {
                 this.getVar<Text>("minPlayerDesc").text = string.Format(LanguageController.GetString("@minPlayers"), definition.MinimumClients.ToString());
             }
