@@ -129,6 +129,8 @@ namespace SuperGoal
             MgrSingleton<SoloMatchListManager>.instance.SetShowMatchListPageValue(true);
             tournamentPointParent = getVarNode("PointsParent").GetComponent<RectTransform>();
             curTournaments = new List<Tournament>();
+            tournamentContents = new List<TournamentContent>();
+            tournamentPoints = new List<RectTransform>();
             chooseTournamentType = 0;
             taskProgressText = new List<Text>
             {
