@@ -20,7 +20,7 @@ namespace SuperGoal
 
         public override void onEnter()
         {
-            // The same "hideEffects" call is also sent from onExit.
+            // The matching "showEffects" call is sent from onExit.
             MgrSingleton<PageManager>.instance.refreshPage("SignUpTournamentPage", "hideEffects");
             prizeViewParent = getVarNode("PrizeViewContainer").transform;
             prizeViewSVController = prizeViewParent.GetComponent<TournamentPrizeViewSVController>();
@@ -30,7 +30,7 @@ namespace SuperGoal
         }
         public override void onExit()
         {
-            MgrSingleton<PageManager>.instance.refreshPage("SignUpTournamentPage", "hideEffects");
+            MgrSingleton<PageManager>.instance.refreshPage("SignUpTournamentPage", "showEffects");
         }
         public override void onFunction(string name)
         {
