@@ -136,7 +136,7 @@ namespace SuperGoal
             // The container grows by the hint band so the hint can scroll into view.
             _containerRT.SetSizeWithCurrentAnchors(UnityEngine.RectTransform.Axis.Vertical, _totalHeight + hintHeight);
 
-            if(!MgrSingleton<DRAROVOTournamentManager>.instance.IsTournamentFinished)
+            if(RankingHint != null && !MgrSingleton<DRAROVOTournamentManager>.instance.IsTournamentFinished)
             {
                 RankingHint.SetActive(true);
                 RectTransform hintRect = RankingHint.GetComponent<RectTransform>();
@@ -149,7 +149,7 @@ namespace SuperGoal
                 RankingHint.transform.localScale = new Vector3(1, 1, 1);
                 hintRect.offsetMax = new Vector2(518, 88 );
             }
-            else
+            else if (RankingHint != null)
             {
                 RankingHint.SetActive(false);
             }
