@@ -335,7 +335,10 @@ namespace SuperGoal
 						// panel is filled last because it needs selfRanking.
 						ShowCoinRankingInfo();
 						UpdateCoinSelfRanking();
-						ShowCoinSelfRanking();
+						if (selfRanking != null)
+						{
+							ShowCoinSelfRanking();
+						}
 					}
 
 					ifNotSettled = false;
@@ -373,7 +376,10 @@ namespace SuperGoal
 						// ShowGiftSelfRanking then reads.
 						ShowGiftRankingInfo();
 						UpdateGiftSelfRanking();
-						ShowGiftSelfRanking();
+						if (selfRanking != null)
+						{
+							ShowGiftSelfRanking();
+						}
 					}
 
 					ifNotSettled = false;
