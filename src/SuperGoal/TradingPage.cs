@@ -1768,7 +1768,7 @@ namespace SuperGoal
         {
             // The same truncated-int rule as the sell button. The first press only reveals the
             // confirm button for the 3 second window.
-            if ((int)MgrSingleton<TradingManager>.instance.CashoutAmount > (int)MgrSingleton<TradingManager>.instance.CurrentChoosePosition.CashoutLimit)
+            if ((int)MgrSingleton<TradingManager>.instance.CashoutAmount > (MgrSingleton<TradingManager>.instance.CurrentChoosePosition == null ? 0 : (int)MgrSingleton<TradingManager>.instance.CurrentChoosePosition.CashoutLimit))
             {
                 getVarNode("onSell").SetActive(false);
                 getVarNode("onConfirmSell").SetActive(true);
