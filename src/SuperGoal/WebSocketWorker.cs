@@ -32,6 +32,7 @@ namespace SuperGoal
 
         private Queue<PacketData> _packetQueue = new Queue<PacketData>();
         private Queue<PacketData> _packetQueueExchange = new Queue<PacketData>();
+        private readonly object _packetQueueLock = new object();
         private LinkedList<PacketData> _packetPool = new LinkedList<PacketData>();
         public static bool isIPv6;
         private const Int32 _DEF_POOL_SIZE = 128;
@@ -62,7 +63,7 @@ namespace SuperGoal
         {
             if (_packetQueue.Count > 0)
             {
-                lock (_packetQueue)
+                lock (_packetQueueLock)
                 {
                     var temp = this._packetQueueExchange;
                     this._packetQueueExchange = this._packetQueue;
@@ -126,7 +127,8 @@ namespace SuperGoal
             try
             {
                 IPAddress serverAddress = _resolveIPAddress(SERVER);
-                this._serverAddress = string.Format(WebSocketWorker._SERVER_FORMAT, serverAddress, _PORT);
+                string serverHost = serverAddress.AddressFamily == AddressFamily.InterNetworkV6 ? "[" + serverAddress + "]" : serverAddress.ToString();
+                this._serverAddress = string.Format(WebSocketWorker._SERVER_FORMAT, serverHost, _PORT);
                 WebSocketWorker.isIPv6 = serverAddress.AddressFamily == AddressFamily.InterNetworkV6;
                 // The resource path depends on the resolved address family, so this must come
                 // after resolution.
@@ -222,7 +224,7 @@ namespace SuperGoal
 
         public void pushPacketIntoQueue(PacketData packet)
         {
-            lock (_packetQueue)
+            lock (_packetQueueLock)
             {
                 _packetQueue.Enqueue(packet);
             }
