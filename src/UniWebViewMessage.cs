@@ -16,7 +16,7 @@ public struct UniWebViewMessage
             string otherParts = string.Empty;
             for (int i = 1; i < splitScheme.Length; i++)
             {
-                otherParts += splitScheme[i];
+                otherParts += (i > 1 ? "://" : "") + splitScheme[i];
             }
             string[] splitPath = otherParts.Split('?');
             path = splitPath[0].TrimEnd('/');
