@@ -359,8 +359,12 @@ namespace SuperGoal {
             if (string.IsNullOrEmpty(lastReadBonusTime)) {
                 MgrSingleton<RankingManager>.instance.GetBoardBonus(common.DateTimeToLong(lastMondayDate.AddDays(-1)));
             } else {
-                // DateTime.Parse throws if the stored string is not a parsable date.
-                var lastReadBonus = DateTime.Parse(lastReadBonusTime);
+                // The string is written in the culture of its day; one that cannot be read now
+                // counts as never read.
+                DateTime lastReadBonus;
+                if (!DateTime.TryParse(lastReadBonusTime, out lastReadBonus)) {
+                    lastReadBonus = lastMondayDate.AddDays(-1);
+                }
                 var appliableDate = lastMondayDate.Date;
                 if (lastReadBonus < appliableDate) {
                     MgrSingleton<RankingManager>.instance.GetBoardBonus(common.DateTimeToLong(lastReadBonus));
