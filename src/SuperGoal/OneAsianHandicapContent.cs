@@ -241,11 +241,11 @@ namespace SuperGoal
                     // This swaps the cached selection for the fresh object with the same
                     // SelectionID. If no ID matches, the old selection, position and cashout
                     // amount stay in place.
-                    for (int i = 0; i < MgrSingleton<TradingManager>.instance.CurrentGameMarket.Selections.Count; i++)
+                    for (int i = 0; i < currentGameMarket.Selections.Count; i++)
                     {
-                        if (MgrSingleton<TradingManager>.instance.CurrentGameMarket.Selections[i].SelectionID == currentGameSelection.SelectionID)
+                        if (currentGameMarket.Selections[i].SelectionID == currentGameSelection.SelectionID)
                         {
-                            currentGameSelection = MgrSingleton<TradingManager>.instance.CurrentGameMarket.Selections[i];
+                            currentGameSelection = currentGameMarket.Selections[i];
                             currentPosition = MgrSingleton<PositionManager>.instance.GetPosition(MgrSingleton<MatchPageManager>.instance.MatchID, tournamentID, MgrSingleton<PositionManager>.instance.GetPositionKey(tournamentID, currentGameMarket, currentGameSelection));
                             currentCashoutAmount = MgrSingleton<DRAROVOOrderManager>.instance.GetCashoutAmount(currentPosition, currentGameSelection);
                             // The shared TradingManager state and the TradingPage are only updated
