@@ -14,10 +14,10 @@ namespace SuperGoal.Tests
         const string Page = "RankingPage(Clone)/";
         const string Notice = "RankChangedNoticePage(Clone)/RankChangedNoticePage/RankChangedNotify/";
 
-        static GameRun Start()
+        static GameRun Start(string dataFile = "ranking.json")
         {
             string folder = GameRun.SeededDataFolder();
-            GameRun run = new GameRun("ranking.json", folder);
+            GameRun run = new GameRun(dataFile, folder);
             Assert.True(run.WaitFor("http /api/board/rank/bonus/notification"));
             return run;
         }
@@ -96,6 +96,22 @@ namespace SuperGoal.Tests
                 Assert.True(run.WaitFor("ws GetTournamentsRequest"));
                 screen = run.Run("wait 2", "show");
                 Assert.Contains("TournamentListPage(Clone)/TournamentList/TournamentContentParent/TournamentContent(Clone)/Container/homeTeamName \"Northbridge FC\"", screen);
+            }
+        }
+
+        [Fact]
+        public void WithNoSelfEntryTheUsersRowInTheListIsTheOwnPlace()
+        {
+            // data/ranking-noself.json: the tournament board lists the user 3rd but sends no self entry.
+            using (GameRun run = Start("ranking-noself.json"))
+            {
+                run.Run("wait 4", "click onClose", "wait 1", "click OnRanking");
+                Assert.True(run.WaitFor("http /api/board/rank/winning/board"));
+                run.Run("wait 2", "click onTournamentsWon");
+                Assert.True(run.WaitFor("http /api/board/rank/tournament/board"));
+                string screen = run.Run("wait 2", "show");
+                Assert.Contains(Page + "MyRankItem/MyTournamentInfo/MyPointValue \"640\"", screen);
+                Assert.DoesNotContain(Page + "MyRankItem/MyRankNumBG/NoRankingTxt", screen);
             }
         }
     }
