@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -87,6 +88,22 @@ namespace SuperGoal.Tests
                 screen = run.Run("click onConfirm", "wait 1", "show");
                 Assert.DoesNotContain("FreeSpinWonPage", screen);
                 Assert.Contains("SlotMachinePage(Clone)/OnPlayButton/OnPlay/FreeSpins/FreeSpinsCount \"x4\"", screen);
+            }
+        }
+
+        [Fact]
+        public void ATicketWinEndsAutoSpinAndATapSpinsAgain()
+        {
+            // data/slots-ticket.json: the spin is a ticket win (IsBigWin 2).
+            using (GameRun run = Home("slots-ticket.json"))
+            {
+                OpenSlot(run);
+                run.Run("press OnPlayButton 1.5");
+                Assert.True(run.WaitFor("ws SpinSlotMachineRequest"));
+                string screen = run.Run("wait 14", "show");
+                Assert.True(screen.Contains("FreeSpinWonPage(Clone)/TotalWonAmount \"2,000\""), screen);
+                run.Run("click onConfirm", "wait 1", "press OnPlayButton 0.2", "wait 1");
+                Assert.Equal(2, Regex.Matches(run.ServerLog.ToString(), "<- ws SpinSlotMachineRequest").Count);
             }
         }
 
