@@ -39,8 +39,7 @@ namespace SuperGoal
         public bool CanRefreshTicketAccount = true;
         public bool CanRefreshDiamondAccount = true;
         /// <summary>
-        /// Sums the amount of every package prop regardless of its type, so the shown count covers
-        /// all props held, e.g. amounts 3 and 2 show 5.
+        /// Sums the amounts of the diamond (Jewels) props only; props of other types are not counted.
         /// </summary>
         public double DisplayDiamondCount
         {
@@ -49,7 +48,8 @@ namespace SuperGoal
                 double count = 0;
                 for (int i = 0; i < packageProps.Count; i++)
                 {
-                    count += packageProps[i].PropAmount;
+                    if (packageProps[i].PropType == (int)PropType.Jewels)
+                        count += packageProps[i].PropAmount;
                 }
                 return count;
             }

@@ -40,8 +40,8 @@ namespace SuperGoal
         public bool HasUnreadPublic = false;
         private long userId = 0L;
         /// <summary>
-        /// myMessages and notifications only grow in ClarifyInboxMessage; they are emptied only by
-        /// Initialize and ClearData.
+        /// myMessages and notifications only grow in ClarifyInboxMessage; they are emptied by
+        /// Initialize, ClearData and UpdateSavedData, which rebuilds them from the replaced list.
         /// </summary>
         private List<InboxItem> myMessages = new List<InboxItem>();
         private List<InboxItem> notifications = new List<InboxItem>();
@@ -348,6 +348,8 @@ namespace SuperGoal
                 }
             }
             DataToJson();
+            myMessages.Clear();
+            notifications.Clear();
             ClarifyInboxMessage();
         }
 

@@ -272,7 +272,7 @@ namespace SuperGoal
             var saveLang = PlayerPrefs.GetString(keyOfCurrentLanguage);
             if (string.IsNullOrEmpty(saveLang))
             {
-                currentLanguage = defaultLanguage;
+                currentLanguage = GetDefaultLanguage();
                 PlayerPrefs.SetString(keyOfCurrentLanguage, currentLanguage.ToString());
             }
             else

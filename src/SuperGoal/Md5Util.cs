@@ -9,7 +9,7 @@ namespace SuperGoal
     public class Md5Util
     {
         /// <summary>
-        /// Returns the file's MD5 as lowercase hex, one Convert.ToString base-16 piece per byte. A
+        /// Returns the file's MD5 as lowercase hex, two digits per byte. A
         /// missing file logs and returns an empty string; other I/O errors propagate.
         /// </summary>
         public static string GetFileHash(string filePath)
@@ -26,7 +26,7 @@ namespace SuperGoal
                 String pwd = string.Empty;
                 foreach (byte a in md5arr)
                 {
-                    pwd += Convert.ToString(a, 16);
+                    pwd += a.ToString("x2");
                 }
                 return pwd;
             }

@@ -273,10 +273,10 @@ namespace SuperGoal
 
         public BasePage CreatePageByPrefab(string prefabName, bool bAttachMono = false)
         {
-            // Unlike the other creators, this one does not call Init, and Add throws if the name
-            // is already loaded.
-            Type type = Type.GetType("" + prefabName, true);
+            // Add throws if the name is already loaded.
+            Type type = Type.GetType(Const.NamespaceStr + prefabName, true);
             BasePage BasePage = (BasePage)Activator.CreateInstance(type);
+            BasePage.Init(prefabName, bAttachMono);
             BasePage.loadPrefabs(prefabName, bAttachMono, true);
             mLoadedPage.Add(prefabName, BasePage);
 

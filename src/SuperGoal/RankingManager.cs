@@ -62,8 +62,8 @@ namespace SuperGoal
         }
         
         /// <summary>
-        /// The type of the last ranking request. Every reply handler reads it to decide where the
-        /// result goes.
+        /// The type of the last ranking request. The winnings reply handler reads it to decide where
+        /// the result goes.
         /// </summary>
         private RankingType currentRankingType = RankingType.RankingType_DailyWinning;
         private Dictionary<RankingType, List<RankingContentInfo>> rankContentMap = new Dictionary<RankingType, List<RankingContentInfo>>()
@@ -168,10 +168,12 @@ namespace SuperGoal
                     PnLRankings.Clear();
                     PnLRankings.AddRange(rankings);
                 }
-                // Unlike the branch above, this line runs even when ranking is null, so an empty
-                // or undecodable in-match payload throws here. When the payload decodes but has no
-                // self entry, the cached self row is cleared.
-                selfWinningRanking = ranking.SelfRanking;
+                // A null reply keeps the cached self row. When the payload decodes but has no self
+                // entry, the cached self row is cleared.
+                if(ranking != null)
+                {
+                    selfWinningRanking = ranking.SelfRanking;
+                }
                 refreshKey = "InMatchWinning";
                 PageManager.instance.refreshPage("InGameRankingPage", refreshKey);
             }
@@ -230,10 +232,9 @@ namespace SuperGoal
             }
             
             // If the tournament reply is null, the list is still cleared and the page is still
-            // notified, so the screen shows an empty board. This uses currentRankingType rather
-            // than TournamentWon, so it stores correctly only if the last request was for
-            // TournamentWon.
-            rankContentMap[currentRankingType].Clear();
+            // notified, so the screen shows an empty board. The reply always goes to the
+            // TournamentWon board, whatever type was requested last.
+            rankContentMap[RankingType.RankingType_TournamentWon].Clear();
             RankingContentInfo info;
             
             for(int i = 0; i < count; i++)
@@ -247,11 +248,11 @@ namespace SuperGoal
                     RankingNumber = rankings[i].Ranking
                 };
                 
-                rankContentMap[currentRankingType].Add(info);
+                rankContentMap[RankingType.RankingType_TournamentWon].Add(info);
             }
 
             PageManager.instance.sendPageMessage("RankingPage", "TournamentsWon");
-            RefreshedRankMap[currentRankingType] = true;
+            RefreshedRankMap[RankingType.RankingType_TournamentWon] = true;
         }
 
         public void HandleUserStakesRanking(string opcode, byte[] buf)

@@ -380,13 +380,13 @@ namespace SuperGoal
 			joinedTournamentList.AddRange(finishTournaments);
 		}
 		/// <summary>
-		/// Replaces every cached copy with the same definition ID by the new tournament.
+		/// Replaces every cached copy with the same match and definition ID by the new tournament.
 		/// </summary>
 		private void HandleTournamentsMap(DRAROVO.GoalOn.Frontend.Protocol.Tournament tournament)
 		{
 			for (int i = 0; i < allTournamentList.Count; i++)
 			{
-				if (allTournamentList[i].TournamentDefinitionID == tournament.TournamentDefinitionID)
+				if (allTournamentList[i].MatchID == tournament.MatchID && allTournamentList[i].TournamentDefinitionID == tournament.TournamentDefinitionID)
 				{
 					allTournamentList[i] = tournament;
 				}
@@ -397,7 +397,7 @@ namespace SuperGoal
 				// Stops at the first tab match, since a definition sits in only one fee group.
 				for (int i = 0; i < firstTabTournaments.Count; i++)
 				{
-					if (firstTabTournaments[i].TournamentDefinitionID == tournament.TournamentDefinitionID)
+					if (firstTabTournaments[i].MatchID == tournament.MatchID && firstTabTournaments[i].TournamentDefinitionID == tournament.TournamentDefinitionID)
 					{
 						firstTabTournaments[i] = tournament;
 						return;
@@ -405,7 +405,7 @@ namespace SuperGoal
 				}
 				for (int i = 0; i < secondTabTournaments.Count; i++)
 				{
-					if (secondTabTournaments[i].TournamentDefinitionID == tournament.TournamentDefinitionID)
+					if (secondTabTournaments[i].MatchID == tournament.MatchID && secondTabTournaments[i].TournamentDefinitionID == tournament.TournamentDefinitionID)
 					{
 						secondTabTournaments[i] = tournament;
 						return;
@@ -413,7 +413,7 @@ namespace SuperGoal
 				}
 				for (int i = 0; i < thirdTabTournaments.Count; i++)
 				{
-					if (thirdTabTournaments[i].TournamentDefinitionID == tournament.TournamentDefinitionID)
+					if (thirdTabTournaments[i].MatchID == tournament.MatchID && thirdTabTournaments[i].TournamentDefinitionID == tournament.TournamentDefinitionID)
 					{
 						thirdTabTournaments[i] = tournament;
 						return;
@@ -424,7 +424,7 @@ namespace SuperGoal
 			{
 				for (int i = 0; i < giftTournaments.Count; i++)
 				{
-					if (giftTournaments[i].TournamentDefinitionID == tournament.TournamentDefinitionID)
+					if (giftTournaments[i].MatchID == tournament.MatchID && giftTournaments[i].TournamentDefinitionID == tournament.TournamentDefinitionID)
 					{
 						giftTournaments[i] = tournament;
 						return;

@@ -48,6 +48,7 @@ namespace SuperGoal.Tests
                 }
                 string screen = run.Run("wait 3", "show");
                 Assert.Contains("HeaderPage(Clone)/otherBananceContent/CoinAccount \"12,500\"", screen);
+                // The props reply also holds 25 slot coins, which the diamond count leaves out.
                 Assert.Contains("HeaderPage(Clone)/otherBananceContent/Diamonds/DiamondAccount \"35\"", screen);
                 Assert.Contains("HeaderPage(Clone)/OnAvatar/LevelValue \"5\"", screen);
                 Assert.Contains("HeaderPage(Clone)/onVipInfo/VipInfoTxt \"2\"", screen);
