@@ -1,4 +1,7 @@
+using System;
 using System.IO;
+using System.Linq;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace SuperGoal.Tests
@@ -137,6 +140,46 @@ namespace SuperGoal.Tests
                 Assert.Contains("TournamentChipsAnimation(Clone)/chipsTxt \"You have 10,000 chips\"", screen);
                 screen = run.Run("wait 3", "show");
                 Assert.DoesNotContain("TournamentChipsAnimation", screen);
+            }
+        }
+
+        [Fact]
+        public void JoiningACupLeavesTheSameCupOnAnotherMatchOpenInTheTier()
+        {
+            // The bronze cup (definition 801) runs on match 502 too, listed first in the tier; leaving the match
+            // asks for its cups, answered with the joined one.
+            JObject world = JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "tournaments.json")));
+            JArray cups = (JArray)world["ws"]["GetTournamentsRequest"][0]["body"]["Tournaments"];
+            JToken otherMatchCup = cups.First(t => (long)t["MatchID"] == 501 && (long)t["TournamentDefinitionID"] == 801).DeepClone();
+            otherMatchCup["MatchID"] = 502;
+            otherMatchCup["MatchProfile"] = cups.First(t => (long)t["MatchID"] == 502)["MatchProfile"].DeepClone();
+            cups.Insert(0, otherMatchCup);
+            JToken joined = world["ws"]["JoinTournamentRequest"][0]["body"]["PlayerTournament"].DeepClone();
+            world["ws"]["GetMatchTournamentsRequest"] = new JArray(new JObject
+            {
+                ["type"] = "GetMatchTournamentsResponse",
+                ["body"] = new JObject { ["Tournaments"] = new JArray(joined) },
+            });
+            string dataFile = Path.Combine(Path.GetTempPath(), "supergoal-tournaments-" + Guid.NewGuid().ToString("N") + ".json");
+            File.WriteAllText(dataFile, world.ToString());
+            try
+            {
+                using (GameRun run = Start(dataFile))
+                {
+                    string screen = run.Run("click onClose", "wait 1", "click OnCoinTournaments", "wait 2", "click onFirstTournament", "wait 2",
+                        "drag TournamentContentParent -600 0", "wait 2", "click onEntry", "wait 2", "click onConfirm", "wait 4",
+                        "key escape", "wait 3", "click onFirstTournament", "wait 2", "show");
+                    Assert.Contains("<- ws JoinTournamentRequest {\"UserID\":1001,\"TournamentDefinitionID\":801,\"MatchID\":501", run.ServerLog.ToString());
+                    // The tier as listed again (its last two cards): match 502's cup still to join, match 501's to play.
+                    string[] cards = screen.Split('\n').Where(line => line.StartsWith("ui_changePage/" + List + "TournamentList/" + Card)
+                        && (line.Contains("/homeTeamName ") || line.Contains("/entryText "))).ToArray();
+                    Assert.Equal(new[] { "entryText \"Join\"", "homeTeamName \"Westvale Rovers\"", "entryText \"Play\"", "homeTeamName \"Northbridge FC\"" },
+                        cards.Skip(cards.Length - 4).Select(line => line.Substring(line.LastIndexOf('/') + 1)));
+                }
+            }
+            finally
+            {
+                File.Delete(dataFile);
             }
         }
 
